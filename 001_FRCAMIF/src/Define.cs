@@ -6,7 +6,7 @@ namespace FR_CAM_IF
     /// <summary>
     /// 定義クラス
     /// </summary>
-    public static class Define
+    public static partial class Define
     {
         /// <summary>
         /// システム名

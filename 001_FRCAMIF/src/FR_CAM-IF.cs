@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using NtdWindow;
 
 
 using WeldaRa;
 using MioCommon;
 using static WeldaRa.NtdErrorCodeFR;
-using WeldaRa.Properties;
 using System.Drawing; // add 150825 FR製シーケンス
 using static MioCommon.MioOpenCVWrapper;
 
@@ -140,13 +138,13 @@ namespace FR_CAM_IF
                 if (inspectProperty.iplImagePtrSrc[imageIndex] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Did not exist iplImagePtrSrc. Please inspect [Get Test Image CHART]." + Environment.NewLine);
-                    sequenceResult = ResultType.ERR;
+                    sequenceResult = ResultType.ERROR;
                 }
 
                 if (inspectProperty.iplImagePtrDest[imageIndex] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Did not exist iplImagePtrDest. Please inspect [Get Test Image CHART]." + Environment.NewLine);
-                    sequenceResult = ResultType.ERR;
+                    sequenceResult = ResultType.ERROR;
                 }
 
                 // 回転角度の算出
@@ -157,7 +155,7 @@ namespace FR_CAM_IF
                     if (inspectProperty.matchingResults[counter, imageIndex] == null)
                     {
                         Logger.WriteWithDateTime("[ERROR] matchingResults is null. Please inspect [Check Optical Axis Gaps]." + Environment.NewLine);
-                        sequenceResult = ResultType.ERR;
+                        sequenceResult = ResultType.ERROR;
                         break;
                     }
                 }
@@ -260,7 +258,7 @@ namespace FR_CAM_IF
                 inspectProperty.whiteAreaPercentRightBottom[imageIndex] = wAreaRB;
 
                 // summary.csv 用処理
-                if (imageIndex == 0)
+                if (imageIndex == 3)
                 {
                     SummaryCsv.Header["IN CheckResolution WhiteArea Center"] = wAreaCenter.ToString("0.0000");
                     SummaryCsv.Header["IN CheckResolution WhiteArea RightTop"] = wAreaRT.ToString("0.0000");
@@ -268,7 +266,7 @@ namespace FR_CAM_IF
                     SummaryCsv.Header["IN CheckResolution WhiteArea LeftTop"] = wAreaLT.ToString("0.0000");
                     SummaryCsv.Header["IN CheckResolution WhiteArea LeftBottom"] = wAreaLB.ToString("0.0000");
                 }
-                else if (imageIndex == 1)
+                else if (imageIndex == 4)
                 {
                     SummaryCsv.Header["OL CheckResolution WhiteArea Center"] = wAreaCenter.ToString("0.0000");
                     SummaryCsv.Header["OL CheckResolution WhiteArea LeftTop"] = wAreaLT.ToString("0.0000");
@@ -276,7 +274,7 @@ namespace FR_CAM_IF
                     SummaryCsv.Header["OL CheckResolution WhiteArea RightTop"] = wAreaRT.ToString("0.0000");
                     SummaryCsv.Header["OL CheckResolution WhiteArea RightBottom"] = wAreaRB.ToString("0.0000");
                 }
-                else if (imageIndex == 2)
+                else if (imageIndex == 5)
                 {
                     SummaryCsv.Header["OR CheckResolution WhiteArea Center"] = wAreaCenter.ToString("0.0000");
                     SummaryCsv.Header["OR CheckResolution WhiteArea LeftTop"] = wAreaLT.ToString("0.0000");
@@ -291,9 +289,9 @@ namespace FR_CAM_IF
                 if (wAreaCenter <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentCenter)
                 {
                     string resultString_tmp = "[NG] WhiteArea is less than NG white area Center. whiteArea(%) = " + wAreaCenter.ToString("0.0000");
-                    // Error codes are raised only for indexes 3, 4 and 5, while the summary
-                    // columns are filled only for 0, 1 and 2; for any other index an NG is still
-                    // recorded and the result set, but no error code is sent.
+                    // Error codes and summary columns are only for the chart indexes 3, 4 and 5;
+                    // for any other index an NG is still recorded and the result set, but no
+                    // error code is sent.
                     if (imageIndex == 3)
                     {
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea,

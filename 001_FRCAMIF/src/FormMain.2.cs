@@ -86,7 +86,7 @@ namespace FR_CAM_IF
             clearPictureBoxOfInspect();
             inspectProperty = new clsPropertyInspection();
             inspectProperty.readAppConfigSetting();
-            inspectProperty.readParameterSetting(Program.clsMngApp.application);
+            inspectProperty.readParameterSetting(Program.clsMng.parameter);
             ctAging = 0;
             while (ctAging < loopCount)
             {
@@ -259,12 +259,12 @@ namespace FR_CAM_IF
                     // leaves flagResult as NONE.
                     if (cntAll == cntNoJudgment)
                     {
-                        flagResult = NtdDefine.TestResult.NotJudge;
+                        flagResult = NtdDefine.TestResult.HAND_OK;
                         System.Windows.Forms.MessageBox.Show("CHECK Mode OK Complete");
                     }
                     else if (cntAll == cntNG)
                     {
-                        flagResult = NtdDefine.TestResult.CheckNG;
+                        flagResult = NtdDefine.TestResult.CHECKNG;
                         System.Windows.Forms.MessageBox.Show("CHECK Mode NG Complete");
                     }
                     else
@@ -307,7 +307,7 @@ namespace FR_CAM_IF
 
                 // On OK or NotJudge the error list is emptied. This keeps error codes collected
                 // during the run from being shown as the NG code.
-                if (flagResult == NtdDefine.TestResult.OK || flagResult == NtdDefine.TestResult.NotJudge) {
+                if (flagResult == NtdDefine.TestResult.OK || flagResult == NtdDefine.TestResult.HAND_OK) {
                     cmbError.Items.Clear();
                     cmbError.Text = "";
                 }

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using WeldaRa;
 using MioCommon;
-using MioProcess;
-using MioF2USB;
 using System.Runtime.InteropServices;
 
 namespace FR_CAM_IF

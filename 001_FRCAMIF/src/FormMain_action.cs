@@ -2,15 +2,6 @@ using System;
 using System.Windows.Forms;
 using WeldaRa;
 using System.Diagnostics;
-using WeldaRa.CalvevoGraphics;
-using WeldaRa.SettingParameter;
-using WeldaRa.SettingParameterFR_CAM_IF;
-using WeldaRa.CalvevoFR;
-using WeldaRa.CalteviaAsbIo;
-using WeldaRa.CalvevoSetting;
-using WeldaRa.CalteviaTime;
-using CalteviaCommon;
-using WeldaRa.CalteviaProcess;
 
 namespace FR_CAM_IF
 {

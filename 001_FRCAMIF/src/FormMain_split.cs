@@ -682,7 +682,6 @@ namespace FR_CAM_IF
                                             "OL CheckResolution WhiteArea RightTop",
                                             "OL CheckResolution WhiteArea RightBottom",
                                             "OR CheckResolution WhiteArea Center",
-                                            "OR CheckResolution WhiteArea Center",
                                             "OR CheckResolution WhiteArea LeftTop",
                                             "OR CheckResolution WhiteArea LeftBottom",
                                             "OR CheckResolution WhiteArea RightTop",

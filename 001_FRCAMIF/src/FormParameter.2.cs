@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Configuration;
 
 using MioCommon;
-using MioCommon.MioTime;
-using MioCommon.MioBitmap;
-using MioCommon.MioOpenCVWrapper;
+using static MioCommon.MioOpenCVWrapper;
 
 namespace FR_CAM_IF
 {

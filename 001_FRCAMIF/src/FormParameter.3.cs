@@ -1,15 +1,11 @@
 using System.Windows.Forms;
 
-using NTD.Setting;
-using NTD.Setting.Common.FlexModel;
 
 using System.Xml.Serialization;
 
 using MioCommon;
-using MioCommon.MioF2USB;
-using MioCommon.MioOpenCVWrapper;
+using static MioCommon.MioOpenCVWrapper;
 using System.Timers;
-using MioCommon.MioProcess;
 
 namespace FR_CAM_IF
 {

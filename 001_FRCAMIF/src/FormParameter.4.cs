@@ -2,13 +2,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;// Directory Path.combine()
 using System;
-using CalteviaCommon;
+using MioCommon;
 
 namespace FR_CAM_IF
 {
 	//================================================================//
 	//---- Camera設定管理画面 ----//
-	public partial class FormParameter : CalteviaForm
+	public partial class FormParameter : MioForm
 	{
 		#region ---- CheckOpticalAxisGaps_SettingThreshold ----
 		//---- Camera ---------------------------------------//
@@ -81,15 +81,15 @@ namespace FR_CAM_IF
 				// The previous working copy is released before a new clone is assigned, so that
 				// repeated runs do not keep older native images alive. The ref parameter lets the
 				// caller's field hold the new pointer.
-				if (CalteviaOpenCVWrapper.cvReleaseImage(ref iplImagePtrDest) < 0) {
+				if (MioOpenCVWrapper.cvReleaseImage(ref iplImagePtrDest) < 0) {
 					MessageBox.Show("Can not delete Image.");
 				}
 			}
 			
 			// The controller draws on this clone, so the source image stays unchanged for later
 			// runs and for the hue sampling.
-			iplImagePtrDest = CalteviaOpenCVWrapper.cvCloneImage(iplImagePtr);
-			Bitmap bitmap = CalteviaOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest);
+			iplImagePtrDest = MioOpenCVWrapper.cvCloneImage(iplImagePtr);
+			Bitmap bitmap = MioOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest);
 
 			pictureBoxStandardChart.Image = bitmap;
 			pictureBoxStandardChart.Refresh();
@@ -104,7 +104,7 @@ namespace FR_CAM_IF
 			btnInspection_Camera_Controller_Reset_Click(null, null);
 
 			// Setting x,y gap left top.
-			CalteviaOpenCVWrapper.CvPoint cvPointPattern = new CalteviaOpenCVWrapper.CvPoint();
+			MioOpenCVWrapper.CvPoint cvPointPattern = new MioOpenCVWrapper.CvPoint();
 			// The slider starts at the point already saved in the label, so confirming without
 			// moving it keeps the old value.
 			cvPointPattern = getLblPattern_point(lblInspection_Camera_CheckOpticalAxisGaps_Threshold_point_min);
@@ -136,7 +136,7 @@ namespace FR_CAM_IF
 				int.TryParse(txtInspection_Camera_Controller_x.Text, out x);
 				int.TryParse(txtInspection_Camera_Controller_y.Text, out y);
 
-				CalteviaOpenCVWrapper.CvPoint cvPoint = new CalteviaOpenCVWrapper.CvPoint();
+				MioOpenCVWrapper.CvPoint cvPoint = new MioOpenCVWrapper.CvPoint();
 				cvPoint.x = x;
 				cvPoint.y = y;
 				setLblPattern_point(cvPoint, lblInspection_Camera_CheckOpticalAxisGaps_Threshold_point_min);
@@ -146,7 +146,7 @@ namespace FR_CAM_IF
 			btnInspection_Camera_Controller_Reset_Click(null, null);
 
 			// Setting x,y gap right bottom.
-			cvPointPattern = new CalteviaOpenCVWrapper.CvPoint();
+			cvPointPattern = new MioOpenCVWrapper.CvPoint();
 			cvPointPattern = getLblPattern_point(lblInspection_Camera_CheckOpticalAxisGaps_Threshold_point_max);
 			setSettingControllerValue(cvPointPattern.x, cvPointPattern.y, 0.0f, 0, 0);
 			moveImageAtState(settingControllerChartState);
@@ -166,7 +166,7 @@ namespace FR_CAM_IF
 				int.TryParse(txtInspection_Camera_Controller_x.Text, out x);
 				int.TryParse(txtInspection_Camera_Controller_y.Text, out y);
 
-				CalteviaOpenCVWrapper.CvPoint cvPoint = new CalteviaOpenCVWrapper.CvPoint();
+				MioOpenCVWrapper.CvPoint cvPoint = new MioOpenCVWrapper.CvPoint();
 				cvPoint.x = x;
 				cvPoint.y = y;
 				setLblPattern_point(cvPoint, lblInspection_Camera_CheckOpticalAxisGaps_Threshold_point_max);
@@ -327,13 +327,13 @@ namespace FR_CAM_IF
 			
 			//Delete Image
 			if (iplImagePtrDest != IntPtr.Zero) {
-				if (CalteviaOpenCVWrapper.cvReleaseImage(ref iplImagePtrDest) < 0) {
+				if (MioOpenCVWrapper.cvReleaseImage(ref iplImagePtrDest) < 0) {
 					MessageBox.Show("Can not delete Image.");
 				}
 			}
 			
-			iplImagePtrDest = CalteviaOpenCVWrapper.cvCloneImage(iplImagePtr);
-			Bitmap bitmap = CalteviaOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest);
+			iplImagePtrDest = MioOpenCVWrapper.cvCloneImage(iplImagePtr);
+			Bitmap bitmap = MioOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest);
 			
 			pictureBoxStandardChart.Image = bitmap;
 			pictureBoxStandardChart.Refresh();
@@ -344,9 +344,9 @@ namespace FR_CAM_IF
 			btnInspection_Camera_Controller_Reset_Click(null, null);
 
 			// Setting Rect.
-			CalteviaOpenCVWrapper.CvPoint cvPointRectLefttop = new CalteviaOpenCVWrapper.CvPoint();
+			MioOpenCVWrapper.CvPoint cvPointRectLefttop = new MioOpenCVWrapper.CvPoint();
 			cvPointRectLefttop = getLblPattern_point(lblInspection_Camera_CheckColor_CheckArea_point_lefttop);
-			CalteviaOpenCVWrapper.CvPoint cvPointRectRightBottom = new CalteviaOpenCVWrapper.CvPoint();
+			MioOpenCVWrapper.CvPoint cvPointRectRightBottom = new MioOpenCVWrapper.CvPoint();
 			cvPointRectRightBottom = getLblPattern_point(lblInspection_Camera_CheckColor_CheckArea_point_rightbottom);
 			// The side length comes from the x span only; the y span of the saved area is not
 			// used.
@@ -373,7 +373,7 @@ namespace FR_CAM_IF
 				int.TryParse(txtInspection_Camera_Controller_y.Text, out y);
 				int.TryParse(txtInspection_Camera_Controller_Rect.Text, out rect);
 
-				CalteviaOpenCVWrapper.CvPoint cvPoint = new CalteviaOpenCVWrapper.CvPoint();
+				MioOpenCVWrapper.CvPoint cvPoint = new MioOpenCVWrapper.CvPoint();
 				cvPoint.x = x;
 				cvPoint.y = y;
 				setLblPattern_point(cvPoint, lblInspection_Camera_CheckColor_CheckArea_point_lefttop);
@@ -384,21 +384,21 @@ namespace FR_CAM_IF
 				setLblPattern_point(cvPoint, lblInspection_Camera_CheckColor_CheckArea_point_rightbottom);
 				
 				// GetHueAve
-				CalteviaOpenCVWrapper.IplImage iplImage = CalteviaOpenCVWrapper.iplImagePtrToStructure(iplImagePtr);
+				MioOpenCVWrapper.IplImage iplImage = MioOpenCVWrapper.iplImagePtrToStructure(iplImagePtr);
 				// The HSV buffer matches the source image in size, depth and channel count,
 				// because the conversion writes into it pixel by pixel.
-				IntPtr imgHSV2 = CalteviaOpenCVWrapper.cvCreateImage(new CalteviaOpenCVWrapper.CvSize{width = iplImage.width, height = iplImage.height}, iplImage.depth, iplImage.nChannels);
+				IntPtr imgHSV2 = MioOpenCVWrapper.cvCreateImage(new MioOpenCVWrapper.CvSize{width = iplImage.width, height = iplImage.height}, iplImage.depth, iplImage.nChannels);
 				// The colour conversion assumes the source is in BGR order.
-				CalteviaOpenCVWrapper.cvCvtColor(iplImagePtr, imgHSV2, CalteviaOpenCVWrapper.cvCvtColorCode.CV_BGR2HSV);
-				CalteviaOpenCVWrapper.CvPoint cvPointPattern = getLblPattern_point(lblStandardChart_Pattern_point);
+				MioOpenCVWrapper.cvCvtColor(iplImagePtr, imgHSV2, MioOpenCVWrapper.cvCvtColorCode.CV_BGR2HSV);
+				MioOpenCVWrapper.CvPoint cvPointPattern = getLblPattern_point(lblStandardChart_Pattern_point);
 				// The area is stored relative to the chart pattern point, so the pattern point is
 				// added before sampling. Example: a pattern at (100,50) and x=10, y=20 sample from
 				// (110,70).
-				float hueAve = CalteviaOpenCVWrapper.getHueInHSV2(imgHSV2, cvPointPattern.x + x, cvPointPattern.y + y, rect, rect, hue_zero);
+				float hueAve = MioOpenCVWrapper.getHueInHSV2(imgHSV2, cvPointPattern.x + x, cvPointPattern.y + y, rect, rect, hue_zero);
 				lblInspection_Camera_CheckColor_CheckArea_HueZero.Text = hue_zero.ToString();
 				lblInspection_Camera_CheckColor_CheckArea_HueAve.Text = hueAve.ToString();
 				// The temporary HSV image is released here, so it exists only inside this block.
-				CalteviaOpenCVWrapper.cvReleaseImage(ref imgHSV2);
+				MioOpenCVWrapper.cvReleaseImage(ref imgHSV2);
 			}
 			btnInspection_Camera_Controller_Reset_Click(null, null);
 

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using MioCommon;
-using Ntd.Log;
 using System.Drawing;
-using Ntd.Process;
 using System.Configuration;
 
 namespace FR_CAM_IF
@@ -490,10 +488,6 @@ namespace FR_CAM_IF
             // it, using the shifted image as input.
             iplImagePtrDest2 = MioOpenCVWrapper.cvCloneImage(iplImagePtrDest);
             
-            Bitmap bmp = MioOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest2);
-
-            pictureBox.Image = bmp;
-
             MioOpenCVWrapper.CvPoint2D32f rot_point = new MioOpenCVWrapper.CvPoint2D32f();
             // Rotation is about the image centre, not the shifted point, so the shift and rotation
             // do not interact.
@@ -502,7 +496,11 @@ namespace FR_CAM_IF
 
             MioOpenCVWrapper.cvGetQuadrangleSubPix(iplImagePtrDest, iplImagePtrDest2, moveRotDegree, rot_point);
 
-            // Refresh forces a repaint after the rotation writes into the second image.
+            // The bitmap is a copy of the image, so it is made after the rotation has written
+            // into the second image.
+            Bitmap bmp = MioOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest2);
+
+            pictureBox.Image = bmp;
             pictureBox.Refresh();
 
             return true;

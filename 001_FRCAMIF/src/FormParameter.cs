@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using WeldaRa;
 using MioCommon;
-using MioXmlSerializer;
 
 
 namespace FR_CAM_IF

@@ -4,11 +4,8 @@ using System.Configuration;
 using System.Windows.Forms;
 using System.Drawing;
 using WeldaRa;
-using WeldaRa.CalvevoFR;
-using WeldaRa.CalvevoGraphics;
-using WeldaRa.CalvevoSetting;
-using WeldaRa.SettingParameterFR_CAM_IF;
-using CalteviaCommon;
+using static WeldaRa.SettingParameterFR_CAM_IF;
+using MioCommon;
 
 
 namespace FR_CAM_IF
@@ -36,7 +33,7 @@ namespace FR_CAM_IF
 
         public override bool Do()
         {
-            Logger.WriteWithDateTime(CalvevoUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
+            Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
 
             // Both image checks run even when the first fails, so every missing image is logged in
             // one pass.
@@ -45,12 +42,12 @@ namespace FR_CAM_IF
                 if (inspectProperty.iplImagePtrSrc[imageIndex] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Did not exist iplImagePtrSrc. Please inspect [Get Test Image CHART]." + Environment.NewLine);
-                    sequenceResult = ResultType.Error;
+                    sequenceResult = ResultType.ERROR;
                 }
                 if (inspectProperty.iplImagePtrDest[imageIndex] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Did not exist iplImagePtrDest. Please inspect [Get Test Image CHART]." + Environment.NewLine);
-                    sequenceResult = ResultType.Error;
+                    sequenceResult = ResultType.ERROR;
                 }
             }
 
@@ -63,47 +60,47 @@ namespace FR_CAM_IF
             // that could not be loaded.
             if (sequenceResult == ResultType.OK)
             {
-                inspectProperty.iplImagePtrTemp[0] = CalteviaCommon.CalteviaOpenCVWrapper.cvLoadImage(StandardChartPatPath_1, CalteviaOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[0] = MioCommon.MioOpenCVWrapper.cvLoadImage(StandardChartPatPath_1, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[0] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern1Chart." + Environment.NewLine);
-                    sequenceResult = ResultType.Error;
+                    sequenceResult = ResultType.ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[1] = CalteviaCommon.CalteviaOpenCVWrapper.cvLoadImage(StandardChartPatPath_2, CalteviaOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[1] = MioCommon.MioOpenCVWrapper.cvLoadImage(StandardChartPatPath_2, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[1] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern2Chart." + Environment.NewLine);
-                    sequenceResult = ResultType.Error;
+                    sequenceResult = ResultType.ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[2] = CalteviaCommon.CalteviaOpenCVWrapper.cvLoadImage(StandardChartPatPath_3, CalteviaOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[2] = MioCommon.MioOpenCVWrapper.cvLoadImage(StandardChartPatPath_3, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[2] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern3Chart." + Environment.NewLine);
-                    sequenceResult = ResultType.Error;
+                    sequenceResult = ResultType.ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[3] = CalteviaCommon.CalteviaOpenCVWrapper.cvLoadImage(StandardChartPatPath_4, CalteviaOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[3] = MioCommon.MioOpenCVWrapper.cvLoadImage(StandardChartPatPath_4, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[3] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern4Chart." + Environment.NewLine);
-                    sequenceResult = ResultType.Error;
+                    sequenceResult = ResultType.ERROR;
                 }
             }
 
-            CalteviaOpenCVWrapper.PatternsMatchingResult[] matchingResults = null;
+            MioOpenCVWrapper.PatternsMatchingResult[] matchingResults = null;
             int i;
             if (sequenceResult == ResultType.OK)
             {
-                int result = CalteviaCommon.CalteviaOpenCVWrapper.patternsMatching(inspectProperty.iplImagePtrSrc[imageIndex], inspectProperty.iplImagePtrTemp, out matchingResults);
+                int result = MioCommon.MioOpenCVWrapper.patternsMatching(inspectProperty.iplImagePtrSrc[imageIndex], inspectProperty.iplImagePtrTemp, out matchingResults);
                 if (result < 0)
                 {
                     Logger.WriteWithDateTime("[ERROR] Failed to patternsMatching." + Environment.NewLine);
-                    sequenceResult = ResultType.Error;
+                    sequenceResult = ResultType.ERROR;
                 }
                 // Results are stored per pattern and per camera in a [pattern, imageIndex] table,
                 // so each camera keeps its own copy.
                 for (i = 0; i < matchingResults.Length; i++)
                 {
-                    inspectProperty.matchingResults[i, imageIndex] = new CalteviaOpenCVWrapper.PatternsMatchingResult();
+                    inspectProperty.matchingResults[i, imageIndex] = new MioOpenCVWrapper.PatternsMatchingResult();
                     inspectProperty.matchingResults[i, imageIndex].copy(matchingResults[i]);
                 }
             }
@@ -139,19 +136,19 @@ namespace FR_CAM_IF
                             SummaryCsv.Header["IN Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                             // Theta 1 is the angle of the line from point 1 to point 2.
-                            SummaryCsv.Header["IN Pattern Theta 1"] = CalteviaOpenCVWrapper.getTheta(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
+                            SummaryCsv.Header["IN Pattern Theta 1"] = MioOpenCVWrapper.getTheta(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
                         }
                         else if (imageIndex == IMAGE_INDEX_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
-                            SummaryCsv.Header["OL Pattern Theta 1"] = CalteviaOpenCVWrapper.getTheta(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
+                            SummaryCsv.Header["OL Pattern Theta 1"] = MioOpenCVWrapper.getTheta(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
                         }
                         else if (imageIndex == IMAGE_INDEX_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
-                            SummaryCsv.Header["OR Pattern Theta 1"] = CalteviaOpenCVWrapper.getTheta(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
+                            SummaryCsv.Header["OR Pattern Theta 1"] = MioOpenCVWrapper.getTheta(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
                         }
                     }
                     else if (i == 2)
@@ -179,25 +176,25 @@ namespace FR_CAM_IF
                             SummaryCsv.Header["IN Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                             // Theta 2 is the angle of the line from point 3 to point 4.
-                            SummaryCsv.Header["IN Pattern Theta 2"] = CalteviaOpenCVWrapper.getTheta(inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
+                            SummaryCsv.Header["IN Pattern Theta 2"] = MioOpenCVWrapper.getTheta(inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
                         }
                         else if (imageIndex == IMAGE_INDEX_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
-                            SummaryCsv.Header["OL Pattern Theta 2"] = CalteviaOpenCVWrapper.getTheta(inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
+                            SummaryCsv.Header["OL Pattern Theta 2"] = MioOpenCVWrapper.getTheta(inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
                         }
                         else if (imageIndex == IMAGE_INDEX_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
-                            SummaryCsv.Header["OR Pattern Theta 2"] = CalteviaOpenCVWrapper.getTheta(inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
+                            SummaryCsv.Header["OR Pattern Theta 2"] = MioOpenCVWrapper.getTheta(inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
                         }
                     }
                 }
 
                 // 交点計算
-                CalteviaOpenCVWrapper.CvPoint intersection = CalteviaOpenCVWrapper.calcIntersection(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter,
+                MioOpenCVWrapper.CvPoint intersection = MioOpenCVWrapper.calcIntersection(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter,
                                                                                      inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter);
                 // The intersection of lines 1-2 and 3-4 is the measured optical centre that gets
                 // compared with the reference intersection.
@@ -221,8 +218,8 @@ namespace FR_CAM_IF
                 inspectProperty.diffX[3, imageIndex] = matchingResults[3].boxCenter.x - Inspection_Camera_StandardChartSetting.Pattern_point_4.x.get(0);
                 inspectProperty.diffY[3, imageIndex] = matchingResults[3].boxCenter.y - Inspection_Camera_StandardChartSetting.Pattern_point_4.y.get(0);
 
-                inspectProperty.diffTheta[0, imageIndex] = CalteviaOpenCVWrapper.getTheta(matchingResults[0].boxCenter, matchingResults[1].boxCenter) - (float)Inspection_Camera_StandardChartSetting.Pattern_theta_1.get(0);
-                inspectProperty.diffTheta[1, imageIndex] = CalteviaOpenCVWrapper.getTheta(matchingResults[2].boxCenter, matchingResults[3].boxCenter) - (float)Inspection_Camera_StandardChartSetting.Pattern_theta_2.get(0);
+                inspectProperty.diffTheta[0, imageIndex] = MioOpenCVWrapper.getTheta(matchingResults[0].boxCenter, matchingResults[1].boxCenter) - (float)Inspection_Camera_StandardChartSetting.Pattern_theta_1.get(0);
+                inspectProperty.diffTheta[1, imageIndex] = MioOpenCVWrapper.getTheta(matchingResults[2].boxCenter, matchingResults[3].boxCenter) - (float)Inspection_Camera_StandardChartSetting.Pattern_theta_2.get(0);
                 // The mean of the two tilt offsets. For example, +0.4 and -0.2 give +0.1.
                 inspectProperty.diffThetaAve[imageIndex] = (inspectProperty.diffTheta[0, imageIndex] + inspectProperty.diffTheta[1, imageIndex]) / 2;
 
@@ -262,11 +259,11 @@ namespace FR_CAM_IF
                 {
                     string message = "[NG] Threshold Over. point_min x. diffX = " + inspectProperty.diffIntersectionX[imageIndex];
                     if (imageIndex == IMAGE_INDEX_IN)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_x, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_x, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OL)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_x, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_x, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OR)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_x, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_x, 0, 0, message);
 
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(message);
                     sequenceResult = ResultType.NG;
@@ -275,11 +272,11 @@ namespace FR_CAM_IF
                 {
                     string message = "[NG] Threshold Over. point_max x. diffX = " + inspectProperty.diffIntersectionX[imageIndex];
                     if (imageIndex == IMAGE_INDEX_IN)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_x, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_x, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OL)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_x, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_x, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OR)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_x, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_x, 0, 0, message);
 
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(message);
                     sequenceResult = ResultType.NG;
@@ -289,11 +286,11 @@ namespace FR_CAM_IF
                 {
                     string message = "[NG] Threshold Over. point_min y. diffY = " + inspectProperty.diffIntersectionY[imageIndex];
                     if (imageIndex == IMAGE_INDEX_IN)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_y, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_y, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OL)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_y, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_y, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OR)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_y, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_min_y, 0, 0, message);
 
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(message);
                     sequenceResult = ResultType.NG;
@@ -302,11 +299,11 @@ namespace FR_CAM_IF
                 {
                     string message = "[NG] Threshold Over. point_max y. diffY = " + inspectProperty.diffIntersectionY[imageIndex];
                     if (imageIndex == IMAGE_INDEX_IN)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_y, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_y, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OL)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_y, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_y, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OR)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_y, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.point_max_y, 0, 0, message);
 
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(message);
                     sequenceResult = ResultType.NG;
@@ -315,11 +312,11 @@ namespace FR_CAM_IF
                 {
                     string message = "[NG] Threshold Over. theta_min. diffTheta = " + inspectProperty.diffThetaAve[imageIndex];
                     if (imageIndex == IMAGE_INDEX_IN)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_min, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_min, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OL)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_min, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_min, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OR)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_min, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_min, 0, 0, message);
 
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(message);
                     sequenceResult = ResultType.NG;
@@ -328,11 +325,11 @@ namespace FR_CAM_IF
                 {
                     string message = "[NG] Threshold Over. theta_max. diffTheta = " + inspectProperty.diffThetaAve[imageIndex];
                     if (imageIndex == IMAGE_INDEX_IN)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_max, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_IN, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_max, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OL)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_max, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OL, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_max, 0, 0, message);
                     else if (imageIndex == IMAGE_INDEX_OR)
-                        WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_max, 0, 0, message);
+                        WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Camera_CheckOpticalAxisGaps_OR, (int)Define.RET_Inspection_Camera_CheckOpticalAxisGaps.theta_max, 0, 0, message);
 
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(message);
                     sequenceResult = ResultType.NG;
@@ -340,9 +337,9 @@ namespace FR_CAM_IF
 
                 // Overlays the matches on the display image. The intersection and mean tilt drawn
                 // here are the judged values.
-                CalteviaOpenCVWrapper.CvPoint2D32f dstPoint = CalteviaOpenCVWrapper.cvPoint2D32f(inspectProperty.intersection[imageIndex].x, inspectProperty.intersection[imageIndex].y);
+                MioOpenCVWrapper.CvPoint2D32f dstPoint = MioOpenCVWrapper.cvPoint2D32f(inspectProperty.intersection[imageIndex].x, inspectProperty.intersection[imageIndex].y);
                 float targetTheta = inspectProperty.diffThetaAve[imageIndex];
-                CalteviaOpenCVWrapper.drawPatternsMatchingCalibRot(inspectProperty.iplImagePtrDest[imageIndex], matchingResults, dstPoint, targetTheta);
+                MioOpenCVWrapper.drawPatternsMatchingCalibRot(inspectProperty.iplImagePtrDest[imageIndex], matchingResults, dstPoint, targetTheta);
                 DelegeteWriteText.refresh(ownControl, picChart);
             }
 
@@ -373,7 +370,7 @@ namespace FR_CAM_IF
             if (visualInspectionResults[imageIndex] == Define.VisualInspectionState.HAND_OK)
                 this.setLabelHandOK(judgeStr != "" ? judgeStr : "-", lblResult);
             else
-                CalvevoUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, judgeStr != "" ? judgeStr : "-");
+                NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, judgeStr != "" ? judgeStr : "-");
 
             // Returns false on every path; the outcome is carried in sequenceResult.
             return false;

@@ -1,13 +1,7 @@
 using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using MioLogger;
-using MioOpenCVWrapper;
 using WeldaRa;
-using NtdErrorCode;
-using NtdLogger;
-using NtdSetting;
-using NtdWindow;
 
 namespace FR_CAM_IF
 {

@@ -1,5 +1,4 @@
 using WeldaRa;
-using WeldaRa.CalvevoFR;
 using System;
 using System.Windows.Forms;
 
@@ -12,7 +11,7 @@ namespace FR_CAM_IF
     {
         public override bool Do()
         {
-            Logger.WriteWithDateTime(CalvevoUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
+            Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
 
             if (sequenceResult == ResultType.OK)
             {
@@ -20,12 +19,12 @@ namespace FR_CAM_IF
                 // and time separators, so the string sent depends on the PC's regional settings.
                 string returnStr = DateTime.Now.ToString("yyyy/MM/dd#HH:mm");
                 // 検査ログを書き込む
-                F2USBCommand command1 = new F2USBCommand(WeldaRa.CalvevoDefine.EnumFRCommand.遮光板検査ログ登録, returnStr);
+                F2USBCommand command1 = new F2USBCommand(WeldaRa.NtdDefine.EnumFRCommand.遮光板検査ログ登録, returnStr);
                 CommunicationResultF2USB res1 = comFR.SendCommandWithRetry(command1);
                 if (!res1.totalResult)
                 {
-                    sequenceResult = res1.RSC == WeldaRa.CalvevoDefine.EnumResultStatusCode.規定通信リトライアウト ? ResultType.NG : ResultType.Error;
-                    WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Result_WriteInspectionLogStart, (int)Define.RET_Inspection_Result_WriteInspectionLogStart.SET_INS_LOG_error, 0, 0, "RSC = " + res1.RSC);
+                    sequenceResult = res1.RSC == WeldaRa.NtdDefine.EnumResultStatusCode.規定通信リトライアウト ? ResultType.NG : ResultType.ERROR;
+                    WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Result_WriteInspectionLogStart, (int)Define.RET_Inspection_Result_WriteInspectionLogStart.SET_INS_LOG_error, 0, 0, "RSC = " + res1.RSC);
                 }
             }
 
@@ -33,16 +32,16 @@ namespace FR_CAM_IF
             if (sequenceResult == ResultType.OK)
             {
                 // 遮光板ログ書き込みフラグをクリアする
-                F2USBCommand command2 = new F2USBCommand(WeldaRa.CalvevoDefine.EnumFRCommand.遮光板ログ書き込みフラグクリア, "");
+                F2USBCommand command2 = new F2USBCommand(WeldaRa.NtdDefine.EnumFRCommand.遮光板ログ書き込みフラグクリア, "");
                 CommunicationResultF2USB res2 = comFR.SendCommandWithRetry(command2);
                 if (!res2.totalResult)
                 {
-                    sequenceResult = res2.RSC == WeldaRa.CalvevoDefine.EnumResultStatusCode.規定通信リトライアウト ? ResultType.NG : ResultType.Error;
-                    WeldaRa.CalvevoErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Result_WriteInspectionLogStart, (int)Define.RET_Inspection_Result_WriteInspectionLogStart.SET_INS_LOG_FLAG_error, 0, 0, "RSC = " + res2.RSC);
+                    sequenceResult = res2.RSC == WeldaRa.NtdDefine.EnumResultStatusCode.規定通信リトライアウト ? ResultType.NG : ResultType.ERROR;
+                    WeldaRa.NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Result_WriteInspectionLogStart, (int)Define.RET_Inspection_Result_WriteInspectionLogStart.SET_INS_LOG_FLAG_error, 0, 0, "RSC = " + res2.RSC);
                 }
             }
 
-            CalvevoUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
             return false;
         }
     }

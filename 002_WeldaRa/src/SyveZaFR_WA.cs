@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using FuncError = WeldaRa.FunctionResult;
-using StatusInspection = WeldaRa.InspectionStatus;
 
 namespace WeldaRa
 {
