@@ -21,7 +21,13 @@ namespace FR_CAM_IF.Tests
     {
         private readonly string defaultSettingFile = FRUnit.SettingFile;
         private readonly MioLogWriterString log = new MioLogWriterString();
-        private readonly Form form = new Form();
+        private Form form;
+
+        /// <summary>The owner of the result labels, made only by the step tests (it needs a display).</summary>
+        private Form owner
+        {
+            get { return form ?? (form = new Form()); }
+        }
 
         public NtdCommunicateFRTests()
         {
@@ -39,7 +45,7 @@ namespace FR_CAM_IF.Tests
         {
             FRUnit.Unplugged = null;
             FRUnit.SettingFile = defaultSettingFile;
-            form.Dispose();
+            if (form != null) form.Dispose();
         }
 
         private T newStep<T>(NtdCommunicateFR comFR) where T : clsProcessFR_CAM_IF, new()
@@ -53,7 +59,7 @@ namespace FR_CAM_IF.Tests
                 Header = new Dictionary<string, string> { { Define.SUMMARY_CSV_INSPECTION_RESULT_CHECKDUTCONNECTION_TESTER_GETVERSION, "" } },
             };
             proc.lblResult = new Label();
-            proc.ownControl = form;
+            proc.ownControl = owner;
             proc.isRunProcess = true;
             proc.sequenceTitle = typeof(T).Name;
             proc.ErrorLocation = 100;
@@ -248,7 +254,7 @@ namespace FR_CAM_IF.Tests
             NtdCommunicateFR comFR = newComFR();
             for (int pass = 0; pass < 2; pass++)
             {
-                clsInspectionInitializing init = new clsInspectionInitializing { ownControl = form, Logger = new NtdLogger(log), comFR = comFR, dtNow = DateTime.Now };
+                clsInspectionInitializing init = new clsInspectionInitializing { ownControl = owner, Logger = new NtdLogger(log), comFR = comFR, dtNow = DateTime.Now };
                 run(init);
                 Assert.Equal(ResultType.OK, init.sequenceResult);
 
@@ -258,7 +264,7 @@ namespace FR_CAM_IF.Tests
                 Assert.Equal(ResultType.OK, proc.sequenceResult);
                 Assert.Equal("PASS" + pass, FRUnit.SerialNumber);
 
-                run(new clsInspectionExiting { ownControl = form, Logger = new NtdLogger(log), comFR = comFR, dtNow = DateTime.Now });
+                run(new clsInspectionExiting { ownControl = owner, Logger = new NtdLogger(log), comFR = comFR, dtNow = DateTime.Now });
             }
             Assert.DoesNotContain("skipped", log.GetLog());
             comFR.DisposeFR();
@@ -269,7 +275,7 @@ namespace FR_CAM_IF.Tests
         {
             FRUnit.Unplugged = true;
             NtdCommunicateFR comFR = newComFR();
-            run(new clsInspectionInitializing { ownControl = form, Logger = new NtdLogger(log), comFR = comFR, dtNow = DateTime.Now });
+            run(new clsInspectionInitializing { ownControl = owner, Logger = new NtdLogger(log), comFR = comFR, dtNow = DateTime.Now });
 
             clsInspectionResultCheckDUTConnection check = newStep<clsInspectionResultCheckDUTConnection>(comFR);
             clsInspectionResultWriteSerialNumber serial = newStep<clsInspectionResultWriteSerialNumber>(comFR);

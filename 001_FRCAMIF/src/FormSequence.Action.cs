@@ -17,6 +17,12 @@ namespace FR_CAM_IF
         private const string TEST_MODE_QC_WHITE = "QC_WHITE";
         private const string TEST_MODE_CHECK = "CHECK";
 
+        public FormSequence(SettingSequenceFR_CAM_IF setting)
+        {
+            InitializeComponent();
+            this.setting = setting;
+        }
+
         #region 画面イベント
         private void FormSequence_Load(object sender, EventArgs e)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using MioCommon;
 using WeldaRa;
 using static MioCommon.MioOpenCVWrapper;
 
@@ -108,20 +109,15 @@ namespace FR_CAM_IF
         }
 
         /// <summary>
-        /// 画像をBitmapに写してピクチャーボックスに表示する。Bitmapは写しなので、画像に描画した後は
-        /// もう一度呼んで表示し直す。
+        /// 画像をピクチャーボックスに表示する。表示は画像の写しなので、画像に描画した後は
+        /// refreshで表示し直す。
         /// </summary>
         public static void showImage(Control owner, PictureBox pictureBox, IntPtr image)
         {
             if (pictureBox == null) return;
-            Action show = () =>
-            {
-                System.Drawing.Image old = pictureBox.Image;
-                pictureBox.Image = iplImagePtrToBitmap(image);
-                if (old != null) old.Dispose();
-                pictureBox.Refresh();
-            };
-            if (owner != null && owner.InvokeRequired) owner.Invoke(show); else show();
+            // 画像をTagに持たせると、refreshのたびに画像(描画結果を含む)を表示し直す
+            pictureBox.Tag = image;
+            new MioDelegateWriteText().refresh(owner, pictureBox);
         }
     }
 }

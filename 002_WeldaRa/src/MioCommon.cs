@@ -50,7 +50,9 @@ namespace MioCommon
                 PictureBox pb = target as PictureBox;
                 if (pb != null && pb.Tag is IntPtr && (IntPtr)pb.Tag != IntPtr.Zero)
                 {
+                    Image old = pb.Image;
                     pb.Image = MioOpenCVWrapper.iplImagePtrToBitmap((IntPtr)pb.Tag);
+                    if (old != null) old.Dispose();
                 }
                 target.Refresh();
             });

@@ -85,7 +85,7 @@ namespace WeldaRa
         public int CALLBACK_TIME_OUT = 1000;
         /// <summary>送信してから応答を見始めるまでの時間(ms)</summary>
         public int COMMAND_WAIT = 0;
-        /// <summary>応答を受けてから次のコマンドを送れるまでの時間(ms)</summary>
+        /// <summary>応答が無い・壊れていた時、送り直すまでの待ち時間(ms)</summary>
         public int WAIT_RECEIVED_FROM_CTR = 0;
         /// <summary>1コマンドの送信回数の上限</summary>
         public int CommandRetryLimit = 3;
@@ -126,6 +126,7 @@ namespace WeldaRa
             int limit = Math.Max(1, CommandRetryLimit);
             for (int count = 1; count <= limit; count++)
             {
+                if (count > 1) Thread.Sleep(Math.Max(0, WAIT_RECEIVED_FROM_CTR));
                 writeLog("[F2USB] Send (" + count + "/" + limit + ") " + command.command + " [" + command.argument + "]");
                 if (!isOpen && !Open()) continue;
 
@@ -167,7 +168,6 @@ namespace WeldaRa
                 }
                 Thread.Sleep(Math.Max(1, COMMAND_LOOP_WAIT));
             }
-            Thread.Sleep(Math.Max(0, WAIT_RECEIVED_FROM_CTR));
 
             string[] answer = parseFrame(frame);
             if (answer == null || answer[0] != ((int)command.command).ToString("00"))

@@ -1,0 +1,177 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WeldaRa;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FR_CAM_IF.Tests
+{
+    /// <summary>
+    /// The station from its start: main window, Start Test runs, verdicts, logs, About / Setting / Debug.
+    /// </summary>
+    public class StationTests
+    {
+        internal static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        internal static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>Loads the shipped settings as Program.Main does and opens the main window.</summary>
+        internal static FormMain StartStation()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Program.loadSettings();
+            Program.clsDebug = new FormDebug();
+            FRUnitStub.FRUnit.Unplugged = null;
+            FormMain form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Scans the serial number when the barcode box waits and closes the dialogs a run opens.</summary>
+        internal static Timer Operator(FormMain form, string serial)
+        {
+            TextBox txtBarcode = Field<TextBox>(form, "txtBarcode");
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (txtBarcode.Visible && serial != null)
+                {
+                    txtBarcode.Text = serial;
+                    Call(form, "FormMain_KeyPress", form, new KeyPressEventArgs('\r'));
+                }
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (dialog is FormVisualInspect) dialog.BeginInvoke(new Action(dialog.Close));
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void MainWindowShowsSettingsCountersAndSkippedSteps()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Program.loadSettings();
+            Program.clsMng.sequence.Sequence.Inspection_Camera_OR_CheckStain = false;
+            Program.clsDebug = new FormDebug();
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Assert.Equal("LINE", Field<Label>(form, "lblTestMode").Text);
+                Assert.Equal("Group_STD.xml", Field<Label>(form, "lblGroupFile").Text);
+                Assert.Equal(Program.clsMng.parameter.calcCrc(), Field<Label>(form, "lblCRCParameter").Text);
+                Assert.Equal(Program.clsMngApp.application.ExecuteTestCount.TOTAL.ToString(), Field<Label>(form, "lblTestCountTotal").Text);
+                Assert.Equal("L01", Field<Label>(form, "lblLineNumber").Text);
+                Assert.Equal("SKIP", Field<Label>(form, "lblResult_Camera_OR_CheckStain").Text);
+                Assert.NotEqual("SKIP", Field<Label>(form, "lblResult_Camera_OR_CheckColor").Text);
+                Assert.StartsWith("FR_CAM-IF Ver ", form.Text);
+            }
+        }
+
+        [Fact]
+        public void StartTestInspectsAUnitToOKAndWritesTheLogs()
+        {
+            FormMain form = StartStation();
+            int total = Program.clsMngApp.application.ExecuteTestCount.TOTAL;
+            int ok = Program.clsMngApp.application.ExecuteTestCount.OK;
+            string day = Path.Combine("log", DateTime.Now.ToString("yyyyMMdd"));
+            int logs = Directory.Exists(day) ? Directory.GetFiles(day, "*.log").Length : 0;
+            using (Timer op = Operator(form, "ABC123456789"))
+            {
+                Call(form, "btnStartTest_Click", form, EventArgs.Empty);
+            }
+            Assert.Equal("OK", Field<Label>(form, "lblResult").Text);
+            Assert.Equal(total + 1, Program.clsMngApp.application.ExecuteTestCount.TOTAL);
+            Assert.Equal(ok + 1, Program.clsMngApp.application.ExecuteTestCount.OK);
+            Assert.Equal(total + 1, SettingBase.load<SettingApplicationFR_CAM_IF>(Program.clsMngApp.settingApplicationFilePath).ExecuteTestCount.TOTAL);
+            Assert.Equal("ABC12345678", FRUnitStub.FRUnit.SerialNumber);
+            string csv = Path.Combine(day, Environment.MachineName + "_LINE_" + DateTime.Now.ToString("yyyyMMdd") + ".csv");
+            Assert.Contains(",OK,", File.ReadAllLines(csv).Last());
+            Assert.Equal(logs + 1, Directory.GetFiles(day, "*.log").Length);
+            Assert.False(File.Exists("LockFile.Testing"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void UnpluggedUnitEndsTheRunEarlyWithNGAndItsErrorCodes()
+        {
+            FormMain form = StartStation();
+            FRUnitStub.FRUnit.Unplugged = true;
+            using (Timer op = Operator(form, "ABC123456789"))
+            {
+                Call(form, "btnStartTest_Click", form, EventArgs.Empty);
+            }
+            FRUnitStub.FRUnit.Unplugged = null;
+            Assert.Equal("NG", Field<Label>(form, "lblResult").Text);
+            Assert.Equal("", Field<Label>(form, "lblResult_Camera_IN_GetTestImageWHITE").Text);
+            Assert.True(Field<ComboBox>(form, "cmbError").Items.Count > 0);
+            Assert.StartsWith("6102", Field<Label>(form, "lblNGCode").Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void StopDuringTheScanGivesSTOPAndALockFileRefusesARun()
+        {
+            FormMain form = StartStation();
+            int stop = Program.clsMngApp.application.ExecuteTestCount.STOP;
+            using (Timer op = Operator(form, null))
+            {
+                op.Tick += (s, e) => { if (Field<TextBox>(form, "txtBarcode").Visible) Call(form, "btnTestStop_Click", form, EventArgs.Empty); };
+                Call(form, "btnStartTest_Click", form, EventArgs.Empty);
+            }
+            Assert.Equal("STOP", Field<Label>(form, "lblResult").Text);
+            Assert.Equal(stop + 1, Program.clsMngApp.application.ExecuteTestCount.STOP);
+
+            File.WriteAllText("LockFile.Lock", "");
+            try
+            {
+                using (Timer closer = new Timer { Interval = 100 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is FormMain) && !(f is FormDebug)).ToArray()) box.Close();
+                    };
+                    closer.Start();
+                    Call(form, "btnStartTest_Click", form, EventArgs.Empty);
+                }
+                Assert.Equal(stop + 1, Program.clsMngApp.application.ExecuteTestCount.STOP);
+                Assert.Equal("STOP", Field<Label>(form, "lblResult").Text);
+            }
+            finally
+            {
+                File.Delete("LockFile.Lock");
+            }
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DetailsLogNamesCountUpPerUnit()
+        {
+            FormMain form = StartStation();
+            Call(form, "InitSummaryCsv");
+            NtdDefine.SummaryCsvStruct csv = Field<NtdDefine.SummaryCsvStruct>(form, "SummaryCsv");
+            csv.Header["Test Mode Information"] = "line";
+            csv.Header["Serial Number"] = "abc1";
+            string folder = Path.Combine(Path.GetTempPath(), "frcamif_names_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string first = (string)Call(form, "MakeDetailsLogFilename", folder);
+            Assert.Equal(Path.Combine(folder, Environment.MachineName + "_LINE_ABC1_---_000.log"), first);
+            File.WriteAllText(first, "");
+            Assert.EndsWith("_ABC1_---_001.log", (string)Call(form, "MakeDetailsLogFilename", folder));
+            Directory.Delete(folder, true);
+            form.Dispose();
+        }
+    }
+}
