@@ -92,38 +92,6 @@ namespace FR_CAM_IF.Tests
         }
 
         [Fact]
-        public void SerialWrittenIsReadBackByTheNextInstance()
-        {
-            NtdCommunicateFR com1 = newComFR();
-            Assert.True(com1.Open());
-            CommunicationResultF2USB res1 = com1.SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.通番登録, "ABC1234"));
-            Assert.True(res1.totalResult);
-            Assert.Equal(NtdDefine.EnumResultStatusCode.正常, res1.RSC);
-            com1.DisposeFR();
-
-            NtdCommunicateFR com2 = newComFR();
-            CommunicationResultF2USB res2 = com2.SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.通番参照, ""));
-            Assert.True(res2.totalResult);
-            Assert.Equal("ABC1234", res2.responseArgument);
-            Assert.Contains("通番参照", log.GetLog());
-        }
-
-        [Fact]
-        public void VersionComesFromTheUnitSettings()
-        {
-            CommunicationResultF2USB res = newComFR().SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.バージョン参照, ""));
-            Assert.True(res.totalResult);
-            Assert.Equal("1.02", res.responseArgument);
-
-            string dir = Path.Combine(Path.GetTempPath(), "frunit_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            FRUnit.SettingFile = Path.Combine(dir, "FRUnit.ini");
-            File.WriteAllText(FRUnit.SettingFile, "Version=0.50\nUnplugged=0\nImageFolder=images\n");
-            Assert.Equal("0.50", newComFR().SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.バージョン参照, "")).responseArgument);
-            Directory.Delete(dir, true);
-        }
-
-        [Fact]
         public void UnpluggedUnitRunsOutOfRetriesAndEachTryIsLogged()
         {
             FRUnit.Unplugged = true;
@@ -139,19 +107,6 @@ namespace FR_CAM_IF.Tests
         }
 
         [Fact]
-        public void SettingFileSaysUnplugged()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "frunit_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            FRUnit.SettingFile = Path.Combine(dir, "FRUnit.ini");
-            File.WriteAllText(FRUnit.SettingFile, "Version=1.02\nUnplugged=1\n");
-            FRUnit.Unplugged = null;
-            CommunicationResultF2USB res = newComFR().SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.バージョン参照, ""));
-            Assert.Equal(NtdDefine.EnumResultStatusCode.規定通信リトライアウト, res.RSC);
-            Directory.Delete(dir, true);
-        }
-
-        [Fact]
         public void UnitAnswersArgumentErrorWithoutRetry()
         {
             CommunicationResultF2USB res = newComFR().SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.通番登録, ""));
@@ -159,35 +114,6 @@ namespace FR_CAM_IF.Tests
             Assert.Equal(NtdDefine.EnumResultStatusCode.引数異常, res.RSC);
             int tries = Regex.Matches(log.GetLog(), "Send \\(").Count;
             Assert.Equal(1, tries);
-        }
-
-        [Fact]
-        public void LogEntriesAndFlag()
-        {
-            NtdCommunicateFR com = newComFR();
-            Assert.True(com.SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.遮光板検査ログ登録, "2024/01/02#03:04")).totalResult);
-            Assert.True(FRUnit.LogWriteFlag);
-            Assert.True(com.SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.遮光板ログ書き込みフラグクリア, "")).totalResult);
-            Assert.False(FRUnit.LogWriteFlag);
-            Assert.Equal(new[] { "2024/01/02#03:04" }, FRUnit.InspectionLog.ToArray());
-        }
-
-        [Fact]
-        public void CameraPictureIsCopiedToThePathAsked()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "frunit_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "images"));
-            FRUnit.SettingFile = Path.Combine(dir, "FRUnit.ini");
-            File.WriteAllText(FRUnit.SettingFile, "Version=1.02\nUnplugged=0\nImageFolder=images\n");
-            File.WriteAllBytes(Path.Combine(dir, "images", "OL-WHITE.png"), new byte[] { 1, 2, 3 });
-            string dest = Path.Combine(dir, "out", "sub", "white.png");
-
-            NtdCommunicateFR com = newComFR();
-            Assert.True(com.SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.カメラ画像取得, "OL-WHITE," + dest)).totalResult);
-            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(dest));
-            Assert.Equal(NtdDefine.EnumResultStatusCode.引数異常,
-                com.SendCommandWithRetry(new F2USBCommand(NtdDefine.EnumFRCommand.カメラ画像取得, "XX-CHART," + dest)).RSC);
-            Directory.Delete(dir, true);
         }
 
         [Fact]

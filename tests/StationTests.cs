@@ -173,5 +173,117 @@ namespace FR_CAM_IF.Tests
             Directory.Delete(folder, true);
             form.Dispose();
         }
+
+        [Fact]
+        public void VerdictIsErrorBeforeNGBeforeStopBeforeOK()
+        {
+            NtdSequenceResultManager results = new NtdSequenceResultManager(new System.Collections.Generic.Dictionary<Enum, ResultType>
+            {
+                { DayOfWeek.Monday, ResultType.GOOD }, { DayOfWeek.Tuesday, ResultType.NG_SKIP }, { DayOfWeek.Wednesday, ResultType.NONE },
+            });
+            Assert.Equal(NtdDefine.TestResult.OK, results.sumTotalResult(true));
+            Assert.Equal(NtdDefine.TestResult.STOP, results.sumTotalResult(false));
+            results.setResult(DayOfWeek.Wednesday, ResultType.SKIP);
+            results.IsStopSequence = true;
+            Assert.Equal(NtdDefine.TestResult.STOP, results.sumTotalResult(true));
+            results.setResult(DayOfWeek.Monday, ResultType.NG);
+            Assert.Equal(NtdDefine.TestResult.NG, results.sumTotalResult(false));
+            results.setResult(DayOfWeek.Tuesday, ResultType.ERROR);
+            Assert.Equal(NtdDefine.TestResult.ERROR, results.sumTotalResult(false));
+        }
+
+        [Fact]
+        public void CheckModeRunCountsCheckOK()
+        {
+            FormMain form = StartStation();
+            Program.clsMng.sequence.testMode.set("CHECK");
+            int checkOk = Program.clsMngApp.application.ExecuteTestCount.CHECKOK;
+            using (Timer op = Operator(form, "ABC123456790"))
+            {
+                op.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "" && !(f is FormMain) && !(f is FormDebug)).ToArray()) box.Close();
+                };
+                Call(form, "btnStartTest_Click", form, EventArgs.Empty);
+            }
+            Assert.Equal(checkOk + 1, Program.clsMngApp.application.ExecuteTestCount.CHECKOK);
+            Assert.Equal("OK", Field<Label>(form, "lblResult").Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void VisualInspectionKeysTurnImagesHandOKAndNG()
+        {
+            FormMain form = StartStation();
+            Call(form, "InitSummaryCsv");
+            form.GetType().GetField("inspectProperty", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new clsPropertyInspection());
+            Define.VisualInspectionState[] states = Field<Define.VisualInspectionState[]>(form, "visualInspectionResults");
+            for (int i = 0; i < states.Length; i++) states[i] = Define.VisualInspectionState.AUTO_OK;
+            states[Define.IMAGE_INDEX_WHITE_IN] = Define.VisualInspectionState.AUTO_NG;
+            form.GetType().GetField("sequenceResultManager", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(form, new NtdSequenceResultManager((System.Collections.Generic.Dictionary<Enum, ResultType>)Call(form, "getSequenceDictForSequenceResultManager")));
+            int handOk = Program.clsMngApp.application.ExecuteTestCount.HAND_OK;
+            using (Timer keys = new Timer { Interval = 100 })
+            {
+                keys.Tick += (s, e) =>
+                {
+                    FormVisualInspect dialog = Application.OpenForms.OfType<FormVisualInspect>().FirstOrDefault();
+                    if (dialog == null) return;
+                    keys.Stop();
+                    foreach (Keys key in new[] { Define.NUMKEYPAD_ASSIGNMENT_WHITE_IN, Define.NUMKEYPAD_ASSIGNMENT_CHART_OR })
+                        Call(dialog, "FormVisualInspect_KeyDown", dialog, new KeyEventArgs(key));
+                    dialog.Close();
+                };
+                keys.Start();
+                Call(form, "stateProc", Enum.Parse(form.GetType().GetNestedType("stateType", BindingFlags.NonPublic), "Inspection_Result_VisualInspection"));
+            }
+            Assert.Equal(Define.VisualInspectionState.HAND_OK, states[Define.IMAGE_INDEX_WHITE_IN]);
+            Assert.Equal(Define.VisualInspectionState.HAND_NG, states[Define.IMAGE_INDEX_CHART_OR]);
+            Assert.Equal(handOk + 1, Program.clsMngApp.application.ExecuteTestCount.HAND_OK);
+            Assert.Equal("HO, AO, AO" + Environment.NewLine + "AO, AO, HN", Field<Label>(form, "lblResult_Result_VisualInspect").Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SettingAboutAndDebugWindows()
+        {
+            FormMain form = StartStation();
+            bool ngSetting = Program.clsMngApp.application.NGSetting.get();
+            using (Timer op = new Timer { Interval = 100 })
+            {
+                op.Tick += (s, e) =>
+                {
+                    FormSetting setting = Application.OpenForms.OfType<FormSetting>().FirstOrDefault();
+                    if (setting == null) return;
+                    op.Stop();
+                    setting.chkNGSetting.Checked = !ngSetting;
+                    setting.btnClearCount.PerformClick();
+                    setting.btnOK.PerformClick();
+                };
+                op.Start();
+                Call(form, "btnSetting_Click", form, EventArgs.Empty);
+            }
+            SettingApplicationFR_CAM_IF saved = SettingBase.load<SettingApplicationFR_CAM_IF>(Program.clsMngApp.settingApplicationFilePath);
+            Assert.Equal(!ngSetting, saved.NGSetting.get());
+            Assert.Equal(0, saved.ExecuteTestCount.TOTAL);
+            Assert.Equal(SettingApplicationFR_CAM_IF.CLEAR_SETTING.BUTTON_CLICK, saved.ClearSetting);
+            Assert.Equal("0", Field<Label>(form, "lblTestCountTotal").Text);
+            Program.clsMngApp.application.NGSetting.set(ngSetting);
+            Program.clsMngApp.write(Program.clsMngApp.settingApplicationFilePath, Program.clsMngApp.application);
+
+            using (FormAbout about = new FormAbout())
+            {
+                Assert.Equal("FR_CAM-IF", about.lblName.Text);
+                Assert.StartsWith("Version 1.00", about.lblVersion.Text);
+            }
+
+            System.Diagnostics.Trace.Listeners.Add(new FormMain.MyTraceListener(Program.clsDebug.txtTrace));
+            Call(form, "btnDebug_Click", form, EventArgs.Empty);
+            Assert.True(Program.clsDebug.Visible);
+            Program.clsLogger.WriteWithDateTime("debug window line");
+            Application.DoEvents();
+            Assert.Contains("debug window line", Program.clsDebug.txtTrace.Text);
+            form.Dispose();
+        }
     }
 }

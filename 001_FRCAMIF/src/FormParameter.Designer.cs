@@ -567,7 +567,7 @@ namespace FR_CAM_IF
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "FormParameter";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Parameter";
             this.Load += new System.EventHandler(this.FormParameter_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tbInspection_Camera_Controller_HueOffset)).EndInit();

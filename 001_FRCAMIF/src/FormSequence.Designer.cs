@@ -171,7 +171,7 @@ namespace FR_CAM_IF
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "FormSequence";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Sequence";
             this.Load += new System.EventHandler(this.FormSequence_Load);
             this.tlpSequence.ResumeLayout(false);
