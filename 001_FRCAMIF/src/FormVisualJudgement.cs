@@ -19,6 +19,34 @@ namespace FR_CAM_IF
         private static readonly string[] imageTitles = { "White IN", "White OL", "White OR", "Chart IN", "Chart OL", "Chart OR" };
 
         /// <summary>
+        /// 自動判定の結果を目視判定の状態にする。NGの時はこの画面で作業者に判定させ、OKならHAND_OKにしてOKを返す。
+        /// 画像の無い(NOT_GET_IMAGE)カメラはそのまま。限度見本はApp.configの
+        /// FormVisualJudgement_LimitSampleImagePath_(検査項目)_(カメラ)。
+        /// </summary>
+        public static WeldaRa.ResultType judgeAutoResult(clsPropertyInspection inspectProperty, uint imageIndex, Define.VisualInspectionState[] visualInspectionResults,
+            WeldaRa.ResultType result, Define.CameraInspectItem item, string camera)
+        {
+            if (visualInspectionResults[imageIndex] == Define.VisualInspectionState.NOT_GET_IMAGE) return result;
+            if (result == WeldaRa.ResultType.OK)
+            {
+                visualInspectionResults[imageIndex] = Define.VisualInspectionState.AUTO_OK;
+            }
+            else if (result == WeldaRa.ResultType.NG)
+            {
+                visualInspectionResults[imageIndex] = Define.VisualInspectionState.AUTO_NG;
+                string limitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_" + item + "_" + camera];
+                FormVisualJudgement visualJudgementForm = new FormVisualJudgement(inspectProperty, imageIndex, false, limitSampleImagePath, item);
+                visualJudgementForm.ShowDialog();
+                if (visualJudgementForm.visualInspectionResult)
+                {
+                    visualInspectionResults[imageIndex] = Define.VisualInspectionState.HAND_OK;
+                    result = WeldaRa.ResultType.OK;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
         /// imageIndex の表示用画像（iplImagePtrDest、検査の描画入り）と item のNG内容を表示する
         /// </summary>
         /// <param name="inspectProperty">検査の画像とNG内容</param>

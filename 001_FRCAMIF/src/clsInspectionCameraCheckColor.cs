@@ -134,36 +134,9 @@ namespace FR_CAM_IF
                 clsInspectionCameraGetTestImage.showImage(ownControl, picChart, inspectProperty.iplImagePtrDest[imageIndex]);
             }
 
-            // A camera marked NOT_GET_IMAGE keeps that state, and no operator dialog is shown for it.
-            if (visualInspectionResults[imageIndex] != Define.VisualInspectionState.NOT_GET_IMAGE)
-            {
-                if (sequenceResult == ResultType.OK)
-                {
-                    visualInspectionResults[imageIndex] = Define.VisualInspectionState.AUTO_OK;
-                }
-                else if (sequenceResult == ResultType.NG)
-                {
-                    visualInspectionResults[imageIndex] = Define.VisualInspectionState.AUTO_NG;
-                    string strInspectLimitSampleImagePath = "";
-                    if (imageIndex == IMAGE_INDEX_IN)
-                        strInspectLimitSampleImagePath = ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckColor_IN"];
-                    else if (imageIndex == IMAGE_INDEX_OL)
-                        strInspectLimitSampleImagePath = ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckColor_OL"];
-                    else if (imageIndex == IMAGE_INDEX_OR)
-                        strInspectLimitSampleImagePath = ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckColor_OR"];
-
-                    FormVisualJudgement visualJudgementForm = new FormVisualJudgement(inspectProperty, imageIndex,
-                        false, strInspectLimitSampleImagePath, Define.CameraInspectItem.CheckColor);
-                    visualJudgementForm.ShowDialog();
-                    // The operator's approval turns NG into OK, and HAND_OK records that the pass came
-                    // from an overrule.
-                    if (visualJudgementForm.visualInspectionResult)
-                    {
-                        visualInspectionResults[imageIndex] = Define.VisualInspectionState.HAND_OK;
-                        sequenceResult = ResultType.OK;
-                    }
-                }
-            }
+            // A camera marked NOT_GET_IMAGE keeps that state; an NG goes to the operator.
+            sequenceResult = FormVisualJudgement.judgeAutoResult(inspectProperty, imageIndex, visualInspectionResults, sequenceResult,
+                Define.CameraInspectItem.CheckColor, imageIndex == IMAGE_INDEX_IN ? "IN" : imageIndex == IMAGE_INDEX_OL ? "OL" : "OR");
 
             // 判定結果を表示
             if (visualInspectionResults[imageIndex] == Define.VisualInspectionState.HAND_OK)
