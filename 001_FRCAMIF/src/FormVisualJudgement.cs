@@ -51,7 +51,7 @@ namespace FR_CAM_IF
         /// </summary>
         /// <param name="inspectProperty">検査の画像とNG内容</param>
         /// <param name="imageIndex">画像の要素番号（0-2:白画像 IN/OL/OR、3-5:チャート画像 IN/OL/OR）</param>
-        /// <param name="isViewOnly">true : 判定せず表示するだけ（閉じるボタンのみ）。検査の自動判定NGからは false。</param>
+        /// <param name="isViewOnly">呼び出し元はどれも false（作業者がOK/NGを判定する）</param>
         /// <param name="limitSampleImagePath">限度見本の画像。空・無いファイルなら表示しない。</param>
         /// <param name="item">NG内容を表示する検査</param>
         public FormVisualJudgement(clsPropertyInspection inspectProperty, uint imageIndex, bool isViewOnly,
@@ -89,24 +89,14 @@ namespace FR_CAM_IF
             }
             Controls.Add(lstNgDescriptions);
 
-            if (isViewOnly)
-            {
-                Button btnClose = new Button { Text = "Close", Location = new Point(890, 510), Size = new Size(100, 40), DialogResult = DialogResult.Cancel };
-                Controls.Add(btnClose);
-                AcceptButton = btnClose;
-                CancelButton = btnClose;
-            }
-            else
-            {
-                Button btnOK = new Button { Text = "OK", Location = new Point(660, 505), Size = new Size(160, 45), BackColor = Color.LimeGreen, DialogResult = DialogResult.OK };
-                Button btnNG = new Button { Text = "NG", Location = new Point(830, 505), Size = new Size(160, 45), BackColor = Color.Red, DialogResult = DialogResult.Cancel };
-                btnOK.Click += (s, e) => { visualInspectionResult = true; Close(); };
-                btnNG.Click += (s, e) => { visualInspectionResult = false; Close(); };
-                Controls.Add(btnOK);
-                Controls.Add(btnNG);
-                AcceptButton = btnOK;
-                CancelButton = btnNG;
-            }
+            Button btnOK = new Button { Text = "OK", Location = new Point(660, 505), Size = new Size(160, 45), BackColor = Color.LimeGreen, DialogResult = DialogResult.OK };
+            Button btnNG = new Button { Text = "NG", Location = new Point(830, 505), Size = new Size(160, 45), BackColor = Color.Red, DialogResult = DialogResult.Cancel };
+            btnOK.Click += (s, e) => { visualInspectionResult = true; Close(); };
+            btnNG.Click += (s, e) => { visualInspectionResult = false; Close(); };
+            Controls.Add(btnOK);
+            Controls.Add(btnNG);
+            AcceptButton = btnOK;
+            CancelButton = btnNG;
 
             FormClosed += (s, e) =>
             {
