@@ -1,6 +1,6 @@
 // Stand-in for the FR unit (device) on the F2USB link. It is the only thing in this program that
 // stands in for something: it takes a command frame from WeldaRa.NtdCommunicateFR and answers a
-// frame as the unit would, keeping what it is told. Its settings are in FRUnit/FRUnit.ini.
+// frame as the unit would, keeping the serial number it is told. Its settings are in FRUnit/FRUnit.ini.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,8 +16,8 @@ namespace FRUnitStub
     /// </summary>
     public static class FRUnit
     {
-        public const byte STX = 0x02;
-        public const byte ETX = 0x03;
+        private const byte STX = 0x02;
+        private const byte ETX = 0x03;
 
         // コマンド（WeldaRa.NtdDefine.EnumFRCommand の値）
         private const int CMD_SET_SERIAL = 1;       // 通番登録
@@ -35,19 +35,10 @@ namespace FRUnitStub
         private const int RSC_EXECUTE = 3;          // 実行異常
 
         /// <summary>ユニットの設定ファイル（Version, Unplugged, ImageFolder）</summary>
-        public static string SettingFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FRUnit", "FRUnit.ini");
-
-        /// <summary>null：設定ファイルのUnpluggedに従う。true：何も応答しない。</summary>
-        public static bool? Unplugged;
+        private static readonly string SettingFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FRUnit", "FRUnit.ini");
 
         /// <summary>書き込まれた通番</summary>
-        public static string SerialNumber = "";
-
-        /// <summary>書き込まれた検査ログ（開始、結果）</summary>
-        public static readonly List<string> InspectionLog = new List<string>();
-
-        /// <summary>ログ書き込みフラグ（ログ登録で立ち、フラグクリアで落ちる）</summary>
-        public static bool LogWriteFlag;
+        private static string SerialNumber = "";
 
         private static readonly Queue<byte[]> answers = new Queue<byte[]>();
 
@@ -66,8 +57,7 @@ namespace FRUnitStub
         public static void Write(byte[] frame)
         {
             Dictionary<string, string> setting = readSetting();
-            bool unplugged = Unplugged ?? (setting.ContainsKey("Unplugged") && setting["Unplugged"] == "1");
-            if (unplugged) return;
+            if (setting.ContainsKey("Unplugged") && setting["Unplugged"] == "1") return;
 
             int command;
             string argument;
@@ -89,13 +79,9 @@ namespace FRUnitStub
                     break;
                 case CMD_SET_LOG_START:
                 case CMD_SET_LOG_RESULT:
-                    if (argument == "") { answer(command, RSC_ARGUMENT, ""); return; }
-                    InspectionLog.Add(argument);
-                    LogWriteFlag = true;
-                    answer(command, RSC_OK, "");
+                    answer(command, argument == "" ? RSC_ARGUMENT : RSC_OK, "");
                     break;
                 case CMD_CLEAR_LOG_FLAG:
-                    LogWriteFlag = false;
                     answer(command, RSC_OK, "");
                     break;
                 case CMD_GET_VERSION:

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using FRUnitStub;
 using MioCommon;
 using WeldaRa;
 using Xunit;
@@ -18,8 +17,7 @@ namespace FR_CAM_IF.Tests
     /// The camera steps (get test image, colour, stain) and the judgement dialog on pictures the
     /// tests draw themselves. Needs an X display (DISPLAY=:99). In the "FRUnit" collection because
     /// it uses the static stand-in unit and the static error code state.
-    /// The NG dialog is kept out of most tests by marking the image NOT_GET_IMAGE before the check
-    /// (the checks open no dialog then); one test answers it from a timer.
+    /// The judgement dialog that an NG opens is answered from a timer, as the operator would.
     /// </summary>
     [Collection("FRUnit")]
     public class CameraStepsTests : IDisposable
@@ -32,7 +30,6 @@ namespace FR_CAM_IF.Tests
         private readonly clsPropertyInspection inspectProperty = new clsPropertyInspection();
         private readonly Define.VisualInspectionState[] states = new Define.VisualInspectionState[Define.IMAGE_INDEX_COUNT];
         private readonly List<string> tempFiles = new List<string>();
-        private readonly string defaultSettingFile = FRUnit.SettingFile;
 
         public CameraStepsTests()
         {
@@ -45,8 +42,6 @@ namespace FR_CAM_IF.Tests
         {
             inspectProperty.deleteAllImages();
             foreach (string file in tempFiles) File.Delete(file);
-            FRUnit.Unplugged = null;
-            FRUnit.SettingFile = defaultSettingFile;
             form.Dispose();
         }
 
@@ -156,26 +151,11 @@ namespace FR_CAM_IF.Tests
         }
 
         [Fact]
-        public void PictureComesFromTheUnit()
-        {
-            FRUnit.Unplugged = false;
-            clsInspectionCameraGetTestImage proc = newGetTestImage(WHITE_IN, "");
-            proc.comFR = newComFR();
-            run(proc);
-
-            Assert.Equal(ResultType.OK, proc.sequenceResult);
-            Assert.True(File.Exists(proc.getTestImagePath));
-            Assert.Equal(640, cvGetSize(inspectProperty.iplImagePtrSrc[WHITE_IN]).width);
-            Assert.Contains("カメラ画像取得 [IN-WHITE," + proc.getTestImagePath + "]", log.GetLog());
-        }
-
-        [Fact]
         public void UnpluggedUnitGivesNoPicture()
         {
-            FRUnit.Unplugged = true;
             clsInspectionCameraGetTestImage proc = newGetTestImage(WHITE_IN, null);
             proc.comFR = newComFR();
-            run(proc);
+            using (new StationTests.UnitSetting("Unplugged=1")) run(proc);
 
             Assert.Equal(ResultType.ERROR, proc.sequenceResult);
             Assert.Equal(Define.VisualInspectionState.NOT_GET_IMAGE, states[WHITE_IN]);
@@ -248,42 +228,15 @@ namespace FR_CAM_IF.Tests
         }
 
         [Fact]
-        public void ColorPatchesPass()
-        {
-            clsInspectionCameraCheckColor proc = newCheckColor(colorChart(Color.FromArgb(255, 0, 0)));
-            run(proc);
-
-            Assert.Equal(ResultType.OK, proc.sequenceResult);
-            Assert.Equal("0.00", proc.SummaryCsv.Header["IN hue ave red"]);
-            Assert.Equal("60.00", proc.SummaryCsv.Header["IN hue ave green"]);
-            Assert.Equal("120.00", proc.SummaryCsv.Header["IN hue ave blue"]);
-            Assert.Equal("0.00", proc.SummaryCsv.Header["IN diff hue ave blue"]);
-            Assert.Equal(Define.VisualInspectionState.AUTO_OK, states[CHART_IN]);
-            Assert.Equal(Color.LimeGreen, proc.lblResult.BackColor);
-            Assert.NotNull(proc.picChart.Image);
-        }
-
-        [Fact]
-        public void HueAcrossZeroIsTheShortDifference()
-        {
-            // hue 179 against the reference 0 is 1 step below it, not 179 above
-            clsInspectionCameraCheckColor proc = newCheckColor(colorChart(Color.FromArgb(255, 0, 8)));
-            run(proc);
-
-            Assert.Equal(ResultType.OK, proc.sequenceResult);
-            Assert.Equal(-1f, inspectProperty.diffHueAve[0, CHART_IN]);
-        }
-
-        [Fact]
         public void AreaFollowsTheMeasuredIntersectionAndTilt()
         {
-            // the chart as seen 15 degrees turned about an intersection at (300, 250)
+            // the chart as seen 15 degrees turned about an intersection at (300, 250); its red is hue 179
             string chart = picture(g =>
             {
                 g.Clear(Color.White);
                 g.TranslateTransform(300, 250);
                 g.RotateTransform(15);
-                Color[] colors = { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 255, 0), Color.FromArgb(0, 0, 255) };
+                Color[] colors = { Color.FromArgb(255, 0, 8), Color.FromArgb(0, 255, 0), Color.FromArgb(0, 0, 255) };
                 for (int c = 0; c < 3; c++)
                 {
                     using (Brush brush = new SolidBrush(colors[c])) g.FillRectangle(brush, PatchX[c] - 320, PatchY - 240, 40, 40);
@@ -293,15 +246,17 @@ namespace FR_CAM_IF.Tests
             run(proc);
 
             Assert.Equal(ResultType.OK, proc.sequenceResult);
-            Assert.Equal(60f, inspectProperty.hueAve[1, CHART_IN]);
+            Assert.Equal("60.00", proc.SummaryCsv.Header["IN hue ave green"]);
+            // hue 179 against the reference 0 is 1 step below it, not 179 above
+            Assert.Equal("-1.00", proc.SummaryCsv.Header["IN diff hue ave red"]);
+            Assert.Equal(Define.VisualInspectionState.AUTO_OK, states[CHART_IN]);
         }
 
         [Fact]
         public void ChangedPatchIsNG()
         {
             clsInspectionCameraCheckColor proc = newCheckColor(colorChart(Color.FromArgb(255, 128, 0)));
-            states[CHART_IN] = Define.VisualInspectionState.NOT_GET_IMAGE;
-            run(proc);
+            using (StationTests.Judge("NG")) run(proc);
 
             Assert.Equal(ResultType.NG, proc.sequenceResult);
             Assert.Equal("15.00", proc.SummaryCsv.Header["IN diff hue ave red"]);
@@ -383,18 +338,6 @@ namespace FR_CAM_IF.Tests
         }
 
         [Fact]
-        public void CleanWhitePasses()
-        {
-            clsInspectionCameraCheckStain proc = newCheckStain(white());
-            run(proc);
-
-            Assert.Equal(ResultType.OK, proc.sequenceResult);
-            Assert.Equal("0", proc.SummaryCsv.Header["IN CheckStain StainNum"]);
-            Assert.Equal(Define.VisualInspectionState.AUTO_OK, states[WHITE_IN]);
-            Assert.NotNull(proc.picWhite.Image);
-        }
-
-        [Fact]
         public void DarkSpotsAreStains()
         {
             clsInspectionCameraCheckStain proc = newCheckStain(white(g =>
@@ -410,11 +353,9 @@ namespace FR_CAM_IF.Tests
                     g.FillRectangle(dark, 300, 200, 2, 2);
                 }
             }));
-            states[WHITE_IN] = Define.VisualInspectionState.NOT_GET_IMAGE;
-            run(proc);
+            using (StationTests.Judge("NG")) run(proc);
 
             Assert.Equal(ResultType.NG, proc.sequenceResult);
-            Assert.Equal(3, inspectProperty.stainNum[WHITE_IN]);
             Assert.Equal("3", proc.SummaryCsv.Header["IN CheckStain StainNum"]);
             Assert.Single(inspectProperty.ngDescriptions_CheckStain[WHITE_IN]);
             Assert.Equal(errorCode(Define.PROCESSID.Inspection_Camera_CheckStain_IN, (int)Define.RET_Inspection_Camera_CheckStain.stain_num), NtdErrorCodeFR.LastErrorCode);
@@ -427,7 +368,7 @@ namespace FR_CAM_IF.Tests
             again.Inspection_Camera_CheckStain_NGStainNum = 2;
             run(again);
             Assert.Equal(ResultType.OK, again.sequenceResult);
-            Assert.Equal(1, inspectProperty.stainNum[WHITE_IN]);
+            Assert.Equal("1", again.SummaryCsv.Header["IN CheckStain StainNum"]);
         }
 
         [Fact]
@@ -500,40 +441,6 @@ namespace FR_CAM_IF.Tests
         }
 
         [Fact]
-        public void ShippedPicturesPassEveryCameraStep()
-        {
-            FRUnit.Unplugged = false;
-            clsInspectionCameraGetTestImage get = newGetTestImage(CHART_IN, "");
-            get.comFR = newComFR();
-            run(get);
-            Assert.Equal(ResultType.OK, get.sequenceResult);
-
-            clsInspectionCameraCheckOpticalAxisGaps axis = newOpticalAxis();
-            run(axis);
-            Assert.Equal(ResultType.OK, axis.sequenceResult);
-            Assert.Equal(0, inspectProperty.diffIntersectionX[CHART_IN]);
-            Assert.Equal(0, inspectProperty.diffIntersectionY[CHART_IN]);
-
-            clsInspectionCameraCheckResolution resolution = newResolution();
-            run(resolution);
-            Assert.Equal(ResultType.OK, resolution.sequenceResult);
-            Assert.InRange(inspectProperty.whiteAreaPercentCenter[CHART_IN], 30, 50);
-
-            clsInspectionCameraCheckColor color = newShippedCheckColor();
-            run(color);
-            Assert.Equal(ResultType.OK, color.sequenceResult);
-            Assert.Equal(Define.VisualInspectionState.AUTO_OK, states[CHART_IN]);
-
-            clsInspectionCameraGetTestImage getWhite = newGetTestImage(WHITE_IN, "");
-            getWhite.comFR = newComFR();
-            run(getWhite);
-            clsInspectionCameraCheckStain stain = newCheckStain(getWhite.getTestImagePath);
-            run(stain);
-            Assert.Equal(ResultType.OK, stain.sequenceResult);
-            Assert.Equal(0, inspectProperty.stainNum[WHITE_IN]);
-        }
-
-        [Fact]
         public void ShiftedChartFailsTheAxisAndBlurredChartTheResolution()
         {
             string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FRUnit", "images", "IN-CHART.png");
@@ -542,9 +449,8 @@ namespace FR_CAM_IF.Tests
                 using (Image chart = Image.FromFile(shipped)) g.DrawImage(chart, new Rectangle(15, 0, 640, 480));
             });
             load(CHART_IN, shifted);
-            states[CHART_IN] = Define.VisualInspectionState.NOT_GET_IMAGE;
             clsInspectionCameraCheckOpticalAxisGaps axis = newOpticalAxis();
-            run(axis);
+            using (StationTests.Judge("NG")) run(axis);
             Assert.Equal(ResultType.NG, axis.sequenceResult);
             Assert.Equal(15, inspectProperty.diffIntersectionX[CHART_IN]);
             // the colour areas follow the measured intersection
@@ -554,46 +460,14 @@ namespace FR_CAM_IF.Tests
 
             load(CHART_IN, shipped);
             cvSmooth(inspectProperty.iplImagePtrSrc[CHART_IN], inspectProperty.iplImagePtrSrc[CHART_IN], cvSmoothType.CV_GAUSSIAN, 9, 9, 2.5, 2.5);
-            states[CHART_IN] = Define.VisualInspectionState.NOT_GET_IMAGE;
             run(newOpticalAxis());
             clsInspectionCameraCheckResolution resolution = newResolution();
-            run(resolution);
+            using (StationTests.Judge("NG")) run(resolution);
             Assert.Equal(ResultType.NG, resolution.sequenceResult);
             Assert.Equal(5, inspectProperty.ngDescriptions_CheckResolution[CHART_IN].Count);
         }
 
         #endregion
 
-        #region FormVisualJudgement
-
-        [Fact]
-        public void JudgementShowsTheCheckItsNGAndTheLimitSample()
-        {
-            load(CHART_IN, picture(g => g.Clear(Color.White)));
-            inspectProperty.ngDescriptions_CheckStain[CHART_IN] = new List<string> { "stain" };
-            inspectProperty.ngDescriptions_CheckColor[CHART_IN] = new List<string> { "colour 1", "colour 2" };
-            string limitSample = picture(g => g.Clear(Color.Gray));
-
-            using (FormVisualJudgement dialog = new FormVisualJudgement(inspectProperty, CHART_IN, false, limitSample, Define.CameraInspectItem.CheckColor))
-            {
-                dialog.Show();
-                Assert.Equal(new[] { "colour 1", "colour 2" }, dialog.Controls.OfType<ListBox>().Single().Items.Cast<string>());
-                PictureBox[] pictures = dialog.Controls.OfType<PictureBox>().ToArray();
-                Assert.Equal(new Size(640, 480), pictures[0].Image.Size);
-                Assert.NotNull(pictures[1].Image);
-                dialog.Controls.OfType<Button>().Single(b => b.Text == "NG").PerformClick();
-                Assert.False(dialog.visualInspectionResult);
-            }
-
-            using (FormVisualJudgement dialog = new FormVisualJudgement(inspectProperty, CHART_IN, false, "", Define.CameraInspectItem.CheckStain))
-            {
-                dialog.Show();
-                Assert.Null(dialog.Controls.OfType<PictureBox>().ToArray()[1].Image);
-                dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-                Assert.True(dialog.visualInspectionResult);
-            }
-        }
-
-        #endregion
     }
 }

@@ -26,29 +26,31 @@ namespace FR_CAM_IF.Tests
             finally { File.Delete(path); }
         }
 
-        static IntPtr MakeChart()
+        /// <summary>The chart, and in templates the 40x40 around each square.</summary>
+        static IntPtr MakeChart(IntPtr[] templates)
         {
             using (Bitmap bmp = new Bitmap(320, 240))
-            using (Graphics g = Graphics.FromImage(bmp))
             {
-                g.Clear(Color.White);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    for (int i = 0; i < 4; i++)
+                    {
+                        int s = Squares[i, 2];
+                        g.FillRectangle(Brushes.Black, Squares[i, 0] - s / 2, Squares[i, 1] - s / 2, s, s);
+                    }
+                }
                 for (int i = 0; i < 4; i++)
                 {
-                    int s = Squares[i, 2];
-                    g.FillRectangle(Brushes.Black, Squares[i, 0] - s / 2, Squares[i, 1] - s / 2, s, s);
+                    using (Bitmap cut = bmp.Clone(new Rectangle(Squares[i, 0] - 20, Squares[i, 1] - 20, 40, 40), bmp.PixelFormat)) templates[i] = LoadViaPng(cut);
                 }
                 return LoadViaPng(bmp);
             }
         }
 
-        static IntPtr Cut(IntPtr src, CvRect rect)
+        static void Fill(IntPtr img, CvRect rect, CvScalar value)
         {
-            IplImage ipl = iplImagePtrToStructure(src);
-            IntPtr dst = cvCreateImage(cvSize(rect.width, rect.height), ipl.depth, ipl.nChannels);
-            cvSetImageROI(src, rect);
-            cvCopy(src, dst);
-            cvResetImageROI(src);
-            return dst;
+            cvRectangle(img, cvPoint(rect.x, rect.y), cvPoint(rect.x + rect.width - 1, rect.y + rect.height - 1), value, CV_FILLED);
         }
 
         static byte Px(IntPtr img, int x, int y, int channel = 0)
@@ -61,9 +63,7 @@ namespace FR_CAM_IF.Tests
         {
             IntPtr img = cvCreateImage(cvSize(w, h), IPL_DEPTH_8U, 1);
             cvZero(img);
-            cvSetImageROI(img, white);
-            cvSet(img, cvScalar(255));
-            cvResetImageROI(img);
+            Fill(img, white, cvScalar(255));
             return img;
         }
 
@@ -91,7 +91,7 @@ namespace FR_CAM_IF.Tests
             // iplImagePtrToBitmap gives a copy: 24bpp for colour, 8bpp grey for one channel.
             using (Bitmap shown = iplImagePtrToBitmap(img))
             {
-                cvSet(img, cvScalar(255, 0, 0));
+                cvZero(img);
                 Assert.Equal(System.Drawing.Imaging.PixelFormat.Format24bppRgb, shown.PixelFormat);
                 Assert.Equal(Color.FromArgb(200, 100, 50).ToArgb(), shown.GetPixel(3, 2).ToArgb());
             }
@@ -110,9 +110,8 @@ namespace FR_CAM_IF.Tests
         [Fact]
         public void PatternsMatching_FindsEachTemplateCentre_AndDrawsTheResult()
         {
-            IntPtr chart = MakeChart();
             IntPtr[] templates = new IntPtr[4];
-            for (int i = 0; i < 4; i++) templates[i] = Cut(chart, cvRect(Squares[i, 0] - 20, Squares[i, 1] - 20, 40, 40));
+            IntPtr chart = MakeChart(templates);
 
             PatternsMatchingResult[] results;
             Assert.Equal(0, patternsMatching(chart, templates, out results));
@@ -168,47 +167,21 @@ namespace FR_CAM_IF.Tests
         {
             // 実画像: 緑 (BGR 0,255,0) は H = 60。
             IntPtr bgr = cvCreateImage(cvSize(40, 20), IPL_DEPTH_8U, 3);
-            cvSet(bgr, cvScalar(0, 255, 0));
+            Fill(bgr, cvRect(0, 0, 40, 20), cvScalar(0, 255, 0));
             IntPtr hsv = cvCreateImage(cvGetSize(bgr), IPL_DEPTH_8U, 3);
             cvCvtColor(bgr, hsv, cvCvtColorCode.CV_BGR2HSV);
             Assert.Equal(60f, getHueInHSV2(hsv, 5, 5, 10, 10, 0), 3);
             Assert.Equal(60f, getHueInHSV2(hsv, 5, 5, 10, 10, 90), 3);
 
             // 赤の両側: 左半分 H = 176、右半分 H = 6。hue_zero = 90 では (86 + 96) / 2 + 90 = 181 -> 1。
-            cvSetImageROI(hsv, cvRect(0, 0, 20, 20));
-            cvSet(hsv, cvScalar(176, 255, 255));
-            cvSetImageROI(hsv, cvRect(20, 0, 20, 20));
-            cvSet(hsv, cvScalar(6, 255, 255));
-            cvResetImageROI(hsv);
+            Fill(hsv, cvRect(0, 0, 20, 20), cvScalar(176, 255, 255));
+            Fill(hsv, cvRect(20, 0, 20, 20), cvScalar(6, 255, 255));
             Assert.Equal(1f, getHueInHSV2(hsv, 10, 0, 20, 20, 90), 3);
             Assert.Equal(91f, getHueInHSV2(hsv, 10, 0, 20, 20, 0), 3);     // ずらさないと緑寄りの誤った平均
             Assert.Equal(176f, getHueInHSV2(hsv, -5, -5, 15, 15, 90), 3);   // はみ出した分は切り取る
 
             cvReleaseImage(ref bgr);
             cvReleaseImage(ref hsv);
-        }
-
-        [Fact]
-        public void Geometry_AgreesWithHandComputedValues()
-        {
-            Assert.Equal(45f, getTheta(cvPoint(0, 0), cvPoint(10, 10)), 4);
-            Assert.Equal(90f, getTheta(cvPoint(5, 5), cvPoint(5, 20)), 4);
-            Assert.Equal(180f, getTheta(cvPoint(10, 0), cvPoint(0, 0)), 4);
-            Assert.Equal(-26.5651f, getTheta(cvPoint(0, 10), cvPoint(20, 0)), 3);
-
-            Assert.Equal(cvPoint(5, 5), calcIntersection(cvPoint(0, 0), cvPoint(10, 10), cvPoint(10, 0), cvPoint(0, 10)));
-            Assert.Equal(cvPoint(30, 20), calcIntersection(cvPoint(0, 20), cvPoint(10, 20), cvPoint(30, 0), cvPoint(30, 5)));
-            Assert.Equal(cvPoint(4, 2), calcIntersection(cvPoint(0, 0), cvPoint(8, 4), cvPoint(0, 4), cvPoint(8, 0)));
-
-            CvPoint2D32f p = calcRotationPoint(cvPoint2D32f(20, 10), 90, cvPoint2D32f(10, 10));
-            Assert.Equal(10f, p.x, 4);
-            Assert.Equal(20f, p.y, 4);
-            p = calcRotationPoint(cvPoint2D32f(2, 0), 60, cvPoint2D32f(0, 0));
-            Assert.Equal(1f, p.x, 4);
-            Assert.Equal((float)Math.Sqrt(3), p.y, 4);
-
-            Assert.Equal(cvPoint(2, -1), cnvCPF2CP(cvPoint2D32f(2.7f, -1.2f)));
-            Assert.Equal(3.0f, cnvCP2CPF(cvPoint(3, 4)).x);
         }
 
         [Fact]

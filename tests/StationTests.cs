@@ -1,7 +1,10 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using WeldaRa;
 using Xunit;
@@ -13,6 +16,7 @@ namespace FR_CAM_IF.Tests
     /// <summary>
     /// The station from its start: main window, Start Test runs, verdicts, logs, About / Setting / Debug.
     /// </summary>
+    [Collection("FRUnit")]
     public class StationTests
     {
         internal static object Call(object target, string name, params object[] args)
@@ -25,24 +29,77 @@ namespace FR_CAM_IF.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
+        /// <summary>
+        /// Adds lines to the stand-in unit's settings (FRUnit/FRUnit.ini in the test output folder)
+        /// and puts the shipped file back when disposed. Later lines win.
+        /// </summary>
+        internal sealed class UnitSetting : IDisposable
+        {
+            private static readonly string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FRUnit", "FRUnit.ini");
+            private readonly string shipped = File.ReadAllText(file);
+
+            internal UnitSetting(params string[] lines)
+            {
+                File.AppendAllLines(file, lines);
+            }
+
+            public void Dispose()
+            {
+                File.WriteAllText(file, shipped);
+            }
+        }
+
+        /// <summary>The unit gives its shipped pictures, but IN-WHITE has a dark spot.</summary>
+        internal static UnitSetting StainedUnit()
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FRUnit", "images");
+            string folder = Path.Combine(Path.GetTempPath(), "frcamif_stained_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(shipped)) File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            using (Bitmap white = new Bitmap(Path.Combine(shipped, "IN-WHITE.png")))
+            {
+                using (Graphics g = Graphics.FromImage(white))
+                using (Brush dark = new SolidBrush(Color.FromArgb(150, 150, 150)))
+                {
+                    g.FillEllipse(dark, 194, 144, 12, 12);
+                }
+                white.Save(Path.Combine(folder, "IN-WHITE.png"), ImageFormat.Png);
+            }
+            return new UnitSetting("ImageFolder=" + folder);
+        }
+
         /// <summary>Loads the shipped settings as Program.Main does and opens the main window.</summary>
         internal static FormMain StartStation()
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Program.loadSettings();
-            Program.clsDebug = new FormDebug();
-            FRUnitStub.FRUnit.Unplugged = null;
+            Program.createDebugForm();
             FormMain form = new FormMain();
             form.Show();
             Application.DoEvents();
             return form;
         }
 
-        /// <summary>Scans the serial number when the barcode box waits and closes the dialogs a run opens.</summary>
+        /// <summary>Answers every judgement dialog that opens with the button of that text.</summary>
+        internal static Timer Judge(string button)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (FormVisualJudgement dialog in Application.OpenForms.OfType<FormVisualJudgement>().ToArray())
+                {
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Scans the serial number when the barcode box waits, answers NG judgements and closes the visual inspection.</summary>
         internal static Timer Operator(FormMain form, string serial)
         {
             TextBox txtBarcode = Field<TextBox>(form, "txtBarcode");
-            Timer timer = new Timer { Interval = 50 };
+            Timer timer = Judge("NG");
             timer.Tick += (s, e) =>
             {
                 if (txtBarcode.Visible && serial != null)
@@ -55,7 +112,6 @@ namespace FR_CAM_IF.Tests
                     if (dialog is FormVisualInspect) dialog.BeginInvoke(new Action(dialog.Close));
                 }
             };
-            timer.Start();
             return timer;
         }
 
@@ -65,7 +121,7 @@ namespace FR_CAM_IF.Tests
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Program.loadSettings();
             Program.clsMng.sequence.Sequence.Inspection_Camera_OR_CheckStain = false;
-            Program.clsDebug = new FormDebug();
+            Program.createDebugForm();
             using (FormMain form = new FormMain())
             {
                 form.Show();
@@ -96,7 +152,8 @@ namespace FR_CAM_IF.Tests
             Assert.Equal(total + 1, Program.clsMngApp.application.ExecuteTestCount.TOTAL);
             Assert.Equal(ok + 1, Program.clsMngApp.application.ExecuteTestCount.OK);
             Assert.Equal(total + 1, SettingBase.load<SettingApplicationFR_CAM_IF>(Program.clsMngApp.settingApplicationFilePath).ExecuteTestCount.TOTAL);
-            Assert.Equal("ABC12345678", FRUnitStub.FRUnit.SerialNumber);
+            Assert.Equal("1.02", Field<Label>(form, "lblResult_Result_CheckDUTConnection").Text);
+            Assert.Contains("Receive 通番参照 正常 [ABC12345678]", Program.clsLogWriterString.GetLog());
             string csv = Path.Combine(day, Environment.MachineName + "_LINE_" + DateTime.Now.ToString("yyyyMMdd") + ".csv");
             Assert.Contains(",OK,", File.ReadAllLines(csv).Last());
             Assert.Equal(logs + 1, Directory.GetFiles(day, "*.log").Length);
@@ -105,19 +162,37 @@ namespace FR_CAM_IF.Tests
         }
 
         [Fact]
-        public void UnpluggedUnitEndsTheRunEarlyWithNGAndItsErrorCodes()
+        public void NGRunsEveryStepWritesNGToTheUnitAndEndsTheAging()
         {
             FormMain form = StartStation();
-            FRUnitStub.FRUnit.Unplugged = true;
-            using (Timer op = Operator(form, "ABC123456789"))
+            SettingApplicationFR_CAM_IF app = Program.clsMngApp.application;
+            app.NGSetting.set(false);
+            app.LoopSettingEnable.set(true);
+            app.LoopSettingCount.set(2);
+            int total = app.ExecuteTestCount.TOTAL;
+            try
             {
-                Call(form, "btnStartTest_Click", form, EventArgs.Empty);
+                using (StainedUnit())
+                using (Timer op = Operator(form, "ABC123456789"))
+                {
+                    Call(form, "btnStartTest_Click", form, EventArgs.Empty);
+                }
             }
-            FRUnitStub.FRUnit.Unplugged = null;
+            finally
+            {
+                app.LoopSettingEnable.set(false);
+                Program.clsMngApp.write(Program.clsMngApp.settingApplicationFilePath, app);
+            }
             Assert.Equal("NG", Field<Label>(form, "lblResult").Text);
-            Assert.Equal("", Field<Label>(form, "lblResult_Camera_IN_GetTestImageWHITE").Text);
-            Assert.True(Field<ComboBox>(form, "cmbError").Items.Count > 0);
-            Assert.StartsWith("6102", Field<Label>(form, "lblNGCode").Text);
+            Assert.Equal(total + 1, app.ExecuteTestCount.TOTAL);
+            Assert.Equal(Color.Red, Field<Label>(form, "lblResult_Camera_IN_CheckStain").BackColor);
+            foreach (FieldInfo label in form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.Name.StartsWith("lblResult_")))
+            {
+                Assert.False(((Label)label.GetValue(form)).Text == "", label.Name + " has no result");
+            }
+            string log = Program.clsLogWriterString.GetLog();
+            Assert.Matches(@"Send \(1/\d\) 遮光板検査結果登録 \[[^\]]*#NG\]", log);
+            Assert.Contains("Receive 遮光板検査結果登録 正常", log);
             form.Dispose();
         }
 
@@ -193,11 +268,13 @@ namespace FR_CAM_IF.Tests
         }
 
         [Fact]
-        public void CheckModeRunCountsCheckOK()
+        public void CheckModeRunOfAnNGSampleCountsCheckOK()
         {
             FormMain form = StartStation();
             Program.clsMng.sequence.testMode.set("CHECK");
+            Program.clsMngApp.application.NGSetting.set(false);
             int checkOk = Program.clsMngApp.application.ExecuteTestCount.CHECKOK;
+            using (StainedUnit())
             using (Timer op = Operator(form, "ABC123456790"))
             {
                 op.Tick += (s, e) =>
@@ -256,9 +333,9 @@ namespace FR_CAM_IF.Tests
                     FormSetting setting = Application.OpenForms.OfType<FormSetting>().FirstOrDefault();
                     if (setting == null) return;
                     op.Stop();
-                    setting.chkNGSetting.Checked = !ngSetting;
-                    setting.btnClearCount.PerformClick();
-                    setting.btnOK.PerformClick();
+                    Field<CheckBox>(setting, "chkNGSetting").Checked = !ngSetting;
+                    Field<Button>(setting, "btnClearCount").PerformClick();
+                    Field<Button>(setting, "btnOK").PerformClick();
                 };
                 op.Start();
                 Call(form, "btnSetting_Click", form, EventArgs.Empty);
@@ -271,13 +348,22 @@ namespace FR_CAM_IF.Tests
             Program.clsMngApp.application.NGSetting.set(ngSetting);
             Program.clsMngApp.write(Program.clsMngApp.settingApplicationFilePath, Program.clsMngApp.application);
 
-            using (FormAbout about = new FormAbout())
+            string version = null;
+            using (Timer op = new Timer { Interval = 100 })
             {
-                Assert.Equal("FR_CAM-IF", about.lblName.Text);
-                Assert.StartsWith("Version 1.00", about.lblVersion.Text);
+                op.Tick += (s, e) =>
+                {
+                    FormAbout about = Application.OpenForms.OfType<FormAbout>().FirstOrDefault();
+                    if (about == null) return;
+                    op.Stop();
+                    version = Field<Label>(about, "lblVersion").Text;
+                    about.Close();
+                };
+                op.Start();
+                Call(form, "btnAbout_Click", form, EventArgs.Empty);
             }
+            Assert.StartsWith("Version 1.00", version);
 
-            System.Diagnostics.Trace.Listeners.Add(new FormMain.MyTraceListener(Program.clsDebug.txtTrace));
             Call(form, "btnDebug_Click", form, EventArgs.Empty);
             Assert.True(Program.clsDebug.Visible);
             Program.clsLogger.WriteWithDateTime("debug window line");

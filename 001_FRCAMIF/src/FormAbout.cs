@@ -9,8 +9,8 @@ namespace FR_CAM_IF
     /// </summary>
     public class FormAbout : Form
     {
-        public Label lblName;
-        public Label lblVersion;
+        private Label lblName;
+        private Label lblVersion;
 
         public FormAbout()
         {

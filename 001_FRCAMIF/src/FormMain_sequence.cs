@@ -49,7 +49,7 @@ namespace FR_CAM_IF
 
         /// <summary>
         /// 検査シーケンス（DUT接続確認から検査ログ(判定)の書込みまで、状態の定義順に実行する）
-        /// 強制停止、またはNGSettingがfalseの時のNGで打ち切る。
+        /// 強制停止でのみ打ち切る。
         /// </summary>
         private void ExecSequenceProc()
         {
@@ -64,11 +64,6 @@ namespace FR_CAM_IF
                 if (state == stateType.Inspection_Result_VisualInspection) Program.timeProcess_VisualInspection.StartMesureProcessTime();
                 smcState.nextState = state; moveNextState(ref smcState);
                 if (state == stateType.Inspection_Result_VisualInspection) Program.timeProcess_VisualInspection.StopMesureProcessTime();
-
-                if (sequenceResultManager.getResult(state) == ResultType.NG && !Program.clsMngApp.application.NGSetting.get())
-                {
-                    break;
-                }
             }
             smcState.nextState = stateType.InspectionExiting; moveNextState(ref smcState);
             smcState.nextState = stateType.InspectionEnd; moveNextState(ref smcState);

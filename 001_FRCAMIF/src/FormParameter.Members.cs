@@ -241,13 +241,11 @@ namespace FR_CAM_IF
                                        Label[] lblPattern_points, Label lblPattern_theta_1, Label lblPattern_theta_2, Label lblPattern_point_Intersection,
                                        Button btnSettingThreshold, Button btnSettingArea)
         {
-            // 撮影画像が無ければ、FR ユニットが撮影時にコピーする元の画像を使う
-            // 設定のパスは '\' 区切り
+            // 最後の検査で撮影したチャート画像。設定のパスは '\' 区切り
             string path = chartPath.Replace('\\', Path.DirectorySeparatorChar);
-            if (!File.Exists(path)) path = Path.Combine("FRUnit", "images", cam + "-CHART.png");
             if (!File.Exists(path))
             {
-                MessageBox.Show("Chart image not found.\n" + chartPath + "\n" + path);
+                MessageBox.Show("Chart image not found.\n" + chartPath);
                 return false;
             }
 

@@ -10,18 +10,18 @@ namespace FR_CAM_IF
     /// </summary>
     public class FormSetting : Form
     {
-        public CheckBox chkNGSetting;
-        public CheckBox chkLoopSettingEnable;
-        public NumericUpDown numLoopSettingCount;
-        public TextBox txtInspectionMachineID;
-        public Button btnClearCount;
-        public Button btnOK;
+        private CheckBox chkNGSetting;
+        private CheckBox chkLoopSettingEnable;
+        private NumericUpDown numLoopSettingCount;
+        private TextBox txtInspectionMachineID;
+        private Button btnClearCount;
+        private Button btnOK;
         private bool isClearCount;
 
         public FormSetting()
         {
             SettingApplicationFR_CAM_IF app = Program.clsMngApp.application;
-            chkNGSetting = new CheckBox { Text = "Continue after NG (NG Setting)", Checked = app.NGSetting.get(), Location = new Point(20, 20), AutoSize = true };
+            chkNGSetting = new CheckBox { Text = "Continue aging after NG (NG Setting)", Checked = app.NGSetting.get(), Location = new Point(20, 20), AutoSize = true };
             chkLoopSettingEnable = new CheckBox { Text = "Loop (aging)", Checked = app.LoopSettingEnable.get(), Location = new Point(20, 55), AutoSize = true };
             numLoopSettingCount = new NumericUpDown { Minimum = 1, Maximum = 100000, Value = Math.Max(1, app.LoopSettingCount.get(1)), Location = new Point(200, 53) };
             Label lblMachine = new Label { Text = "Inspection Machine ID", Location = new Point(20, 92), AutoSize = true };

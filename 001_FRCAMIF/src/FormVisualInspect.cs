@@ -59,7 +59,7 @@ namespace FR_CAM_IF
         /// <summary>
         /// 画像の判定を HAND-OK と HAND-NG の間で切り替える（画像の無いものは変えない）
         /// </summary>
-        public void toggle(int index)
+        private void toggle(int index)
         {
             if (results[index] == Define.VisualInspectionState.NOT_GET_IMAGE) return;
             bool isOk = results[index] == Define.VisualInspectionState.HAND_OK || results[index] == Define.VisualInspectionState.AUTO_OK;

@@ -78,6 +78,16 @@ namespace FR_CAM_IF
             clsMng.load(clsMngApp.application.LastGroupName.get());
         }
 
+        /// <summary>
+        /// デバッグ画面を作り、トレース出力をそこへ向ける
+        /// </summary>
+        public static void createDebugForm()
+        {
+            clsDebug = new FormDebug();
+            Trace.Listeners.Remove("Trace");
+            Trace.Listeners.Add(new FormMain.MyTraceListener(clsDebug.txtTrace));
+        }
+
         [STAThread]
         static void Main()
         {
@@ -92,8 +102,7 @@ namespace FR_CAM_IF
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 loadSettings();
-                clsDebug = new FormDebug();
-                Trace.Listeners.Add(new FormMain.MyTraceListener(clsDebug.txtTrace));
+                createDebugForm();
                 Application.Run(new FormMain());
             }
         }

@@ -96,8 +96,6 @@ namespace FR_CAM_IF
                     // in -90..+89, as FormParameter shifts the hue by hue_min/hue_max modulo 180.
                     // Example: 178 against a reference of 2 gives -4, not +176.
                     float diffHue = (float)(((hueAve - threshold.hue_ave.get(0d)) % 180 + 270) % 180 - 90);
-                    inspectProperty.hueAve[c, imageIndex] = hueAve;
-                    inspectProperty.diffHueAve[c, imageIndex] = diffHue;
 
                     if (csvPrefix != "")
                     {

@@ -62,13 +62,6 @@ namespace FR_CAM_IF
         public double[] whiteAreaPercentRightTop = new double[Define.IMAGE_INDEX_COUNT];
         public double[] whiteAreaPercentRightBottom = new double[Define.IMAGE_INDEX_COUNT];
 
-        // 色（[0:赤 1:緑 2:青, imageIndex]）
-        public float[,] hueAve = new float[3, Define.IMAGE_INDEX_COUNT];
-        public float[,] diffHueAve = new float[3, Define.IMAGE_INDEX_COUNT];
-
-        // シミ
-        public int[] stainNum = new int[Define.IMAGE_INDEX_COUNT];
-
         // NG内容（判定画面に表示する）
         public List<string>[] ngDescriptions_CheckOpticalAxisGaps = new List<string>[Define.IMAGE_INDEX_COUNT];
         public List<string>[] ngDescriptions_CheckResolution = new List<string>[Define.IMAGE_INDEX_COUNT];

@@ -25,12 +25,6 @@ namespace MioCommon
         private const int CV_32FC1 = 5;
         private const int CV_TM_CCOEFF_NORMED = 5;
         public const int CV_FILLED = -1;
-        public const int CV_RETR_EXTERNAL = 0;
-        public const int CV_RETR_LIST = 1;
-        public const int CV_CHAIN_APPROX_SIMPLE = 2;
-        /// <summary>sizeof(CvContour) on a 64-bit process, the header_size cvFindContours expects.
-        /// A contour's next sibling (h_next) is the pointer at byte offset 16 of its header.</summary>
-        public const int CV_CONTOUR_HEADER_SIZE = 128;
 
         #region ---- 構造体 ----
         [StructLayout(LayoutKind.Sequential)]
@@ -48,9 +42,6 @@ namespace MioCommon
         /// <summary>C の double val[4]。並びは B, G, R, (未使用) / H, S, V。</summary>
         [StructLayout(LayoutKind.Sequential)]
         public struct CvScalar { public double val0; public double val1; public double val2; public double val3; }
-
-        [StructLayout(LayoutKind.Sequential)]
-        public struct CvSlice { public int start_index; public int end_index; }
 
         /// <summary>OpenCV の IplImage と同じ並び (64 bit で 144 byte)。読み取り専用のコピーとして使う。</summary>
         [StructLayout(LayoutKind.Sequential)]
@@ -103,7 +94,6 @@ namespace MioCommon
         public enum cvCvtColorCode
         {
             CV_BGR2GRAY = 6,
-            CV_GRAY2BGR = 8,
             CV_BGR2HSV = 40,
             CV_HSV2BGR = 54,
         }
@@ -111,11 +101,6 @@ namespace MioCommon
         public enum cvThresholdType
         {
             CV_THRESH_BINARY = 0,
-            CV_THRESH_BINARY_INV = 1,
-            CV_THRESH_TRUNC = 2,
-            CV_THRESH_TOZERO = 3,
-            CV_THRESH_TOZERO_INV = 4,
-            CV_THRESH_OTSU = 8,
         }
 
         public enum cvLoadImageColor
@@ -126,10 +111,8 @@ namespace MioCommon
 
         public enum cvSmoothType
         {
-            CV_BLUR_NO_SCALE = 0,
             CV_BLUR = 1,
             CV_GAUSSIAN = 2,
-            CV_MEDIAN = 3,
         }
         #endregion
 
@@ -138,10 +121,7 @@ namespace MioCommon
         [DllImport(CORE, EntryPoint = "cvReleaseImage")] private static extern void cvReleaseImageNative(ref IntPtr image);
         [DllImport(CORE, EntryPoint = "cvCloneImage")] private static extern IntPtr cvCloneImageNative(IntPtr image);
         [DllImport(CORE)] public static extern CvSize cvGetSize(IntPtr arr);
-        [DllImport(CORE)] public static extern void cvCopy(IntPtr src, IntPtr dst, IntPtr mask = default(IntPtr));
-        [DllImport(CORE)] public static extern void cvSet(IntPtr arr, CvScalar value, IntPtr mask = default(IntPtr));
         [DllImport(CORE, EntryPoint = "cvSetZero")] public static extern void cvZero(IntPtr arr);
-        [DllImport(CORE)] public static extern void cvAbsDiff(IntPtr src1, IntPtr src2, IntPtr dst);
         [DllImport(CORE)] public static extern void cvAnd(IntPtr src1, IntPtr src2, IntPtr dst, IntPtr mask = default(IntPtr));
         [DllImport(CORE)] public static extern CvScalar cvAvg(IntPtr arr, IntPtr mask = default(IntPtr));
         [DllImport(CORE)] public static extern int cvCountNonZero(IntPtr arr);
@@ -149,8 +129,6 @@ namespace MioCommon
         [DllImport(CORE)] public static extern void cvResetImageROI(IntPtr image);
         [DllImport(CORE)] public static extern void cvMinMaxLoc(IntPtr arr, out double minVal, out double maxVal, out CvPoint minLoc, out CvPoint maxLoc, IntPtr mask = default(IntPtr));
         [DllImport(CORE)] public static extern void cvConvertScaleAbs(IntPtr src, IntPtr dst, double scale = 1, double shift = 0);
-        [DllImport(CORE)] public static extern IntPtr cvCreateMemStorage(int blockSize = 0);
-        [DllImport(CORE)] public static extern void cvReleaseMemStorage(ref IntPtr storage);
         [DllImport(CORE)] private static extern IntPtr cvCreateMat(int rows, int cols, int type);
         [DllImport(CORE)] private static extern void cvReleaseMat(ref IntPtr mat);
         [DllImport(CORE)] private static extern void cvSetReal2D(IntPtr arr, int idx0, int idx1, double value);
@@ -181,8 +159,6 @@ namespace MioCommon
         [DllImport(IMGPROC)] public static extern void cvRectangle(IntPtr img, CvPoint pt1, CvPoint pt2, CvScalar color, int thickness = 1, int lineType = 8, int shift = 0);
         [DllImport(IMGPROC)] public static extern void cvCircle(IntPtr img, CvPoint center, int radius, CvScalar color, int thickness = 1, int lineType = 8, int shift = 0);
         [DllImport(IMGPROC)] public static extern void cvFillConvexPoly(IntPtr img, CvPoint[] pts, int npts, CvScalar color, int lineType = 8, int shift = 0);
-        [DllImport(IMGPROC)] public static extern int cvFindContours(IntPtr image, IntPtr storage, out IntPtr firstContour, int headerSize, int mode, int method, CvPoint offset);
-        [DllImport(IMGPROC)] public static extern double cvContourArea(IntPtr contour, CvSlice slice, int oriented = 0);
         #endregion
 
         #region ---- 値の作成・変換 ----
