@@ -216,7 +216,12 @@ namespace FR_CAM_IF.Tests
             inspectProperty.intersection[CHART_IN] = cvPoint(intersectionX, intersectionY);
             inspectProperty.diffThetaAve[CHART_IN] = theta;
             for (int i = 0; i < 4; i++) inspectProperty.matchingResults[i, CHART_IN] = new PatternsMatchingResult();
+            return newColorStep();
+        }
 
+        /// <summary>The colour check of the loaded chart, with the patch areas below the intersection.</summary>
+        private clsInspectionCameraCheckColor newColorStep()
+        {
             clsInspectionCameraCheckColor proc = newStep<clsInspectionCameraCheckColor>();
             proc.imageIndex = CHART_IN;
             proc.picChart = new PictureBox();
@@ -428,18 +433,6 @@ namespace FR_CAM_IF.Tests
             return proc;
         }
 
-        private clsInspectionCameraCheckColor newShippedCheckColor()
-        {
-            clsInspectionCameraCheckColor proc = newStep<clsInspectionCameraCheckColor>();
-            proc.imageIndex = CHART_IN;
-            proc.picChart = new PictureBox();
-            proc.Inspection_Camera_CheckColorRed_Threshold = colorThreshold(0, 0);
-            proc.Inspection_Camera_CheckColorGreen_Threshold = colorThreshold(1, 60);
-            proc.Inspection_Camera_CheckColorBlue_Threshold = colorThreshold(2, 120);
-            proc.visualInspectionResults = states;
-            return proc;
-        }
-
         [Fact]
         public void ShiftedChartFailsTheAxisAndBlurredChartTheResolution()
         {
@@ -454,7 +447,7 @@ namespace FR_CAM_IF.Tests
             Assert.Equal(ResultType.NG, axis.sequenceResult);
             Assert.Equal(15, inspectProperty.diffIntersectionX[CHART_IN]);
             // the colour areas follow the measured intersection
-            clsInspectionCameraCheckColor color = newShippedCheckColor();
+            clsInspectionCameraCheckColor color = newColorStep();
             run(color);
             Assert.Equal(ResultType.OK, color.sequenceResult);
 
