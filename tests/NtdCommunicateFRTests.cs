@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using MioCommon;
 using WeldaRa;
@@ -127,23 +129,34 @@ namespace FR_CAM_IF.Tests
         {
             NtdCommunicateFR comFR = newComFR();
             clsInspectionResultWriteInspectionLogStart start = newStep<clsInspectionResultWriteInspectionLogStart>(comFR);
-            run(start);
-            Assert.Equal(ResultType.OK, start.sequenceResult);
-
             clsInspectionResultWriteInspectionLogOKNG ok = newStep<clsInspectionResultWriteInspectionLogOKNG>(comFR);
             ok.mainInspectResult = NtdDefine.TestResult.OK;
-            run(ok);
             clsInspectionResultWriteInspectionLogOKNG ng = newStep<clsInspectionResultWriteInspectionLogOKNG>(comFR);
             ng.mainInspectResult = NtdDefine.TestResult.ERROR;
-            run(ng);
-
+            // Regional settings with other date and time separators do not change what is sent.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            CultureInfo regional = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            regional.DateTimeFormat.DateSeparator = "-";
+            regional.DateTimeFormat.TimeSeparator = ".";
+            Thread.CurrentThread.CurrentCulture = regional;
+            try
+            {
+                run(start);
+                run(ok);
+                run(ng);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(ResultType.OK, start.sequenceResult);
             Assert.Equal(ResultType.OK, ok.sequenceResult);
             Assert.Equal(ResultType.OK, ng.sequenceResult);
             string[] sent = Regex.Matches(log.GetLog(), @"Send \(1/3\) (遮光板\S+) \[(.*)\]").Cast<Match>().Select(m => m.Groups[1].Value + " " + m.Groups[2].Value).ToArray();
             Assert.Equal(4, sent.Length);
-            Assert.Matches(@"^遮光板検査ログ登録 \d{4}.\d{2}.\d{2}#\d{2}.\d{2}$", sent[0]);
+            Assert.Matches(@"^遮光板検査ログ登録 \d{4}/\d{2}/\d{2}#\d{2}:\d{2}$", sent[0]);
             Assert.Equal("遮光板ログ書き込みフラグクリア ", sent[1]);
-            Assert.Matches("^遮光板検査結果登録 .*#OK$", sent[2]);
+            Assert.Matches(@"^遮光板検査結果登録 \d{4}/\d{2}/\d{2}#\d{2}:\d{2}#OK$", sent[2]);
             Assert.Matches("^遮光板検査結果登録 .*#NG$", sent[3]);
             Assert.Equal(4, Regex.Matches(log.GetLog(), "Receive 遮光板\\S+ 正常").Count);
         }

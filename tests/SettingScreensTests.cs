@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -88,6 +89,59 @@ namespace FR_CAM_IF.Tests
             Assert.Equal(123, read.Inspection_Camera_StandardChartSetting_IN.Pattern_point_1.x.get(0));
             Assert.Equal(45, read.Inspection_Camera_StandardChartSetting_IN.Pattern_point_1.y.get(0));
             File.Delete(path);
+        }
+
+        [Fact]
+        public void ChartSettingsWithoutAStandardImageStopAtTheMessage()
+        {
+            using (FormParameter form = new FormParameter(new SettingParameterFR_CAM_IF()))
+            using (Timer boxes = new Timer { Interval = 50 })
+            {
+                Call(form, "FormParameter_Load", null, EventArgs.Empty);
+                GroupBox controller = Field<GroupBox>(form, "gbInspection_Camera_CheckOpticalAxisGaps_SettingThresholdController");
+                HashSet<Form> shown = new HashSet<Form>();
+                boxes.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        shown.Add(box);
+                        box.Close();
+                    }
+                    // A setting that starts all the same waits for the operator: cancel it.
+                    if (controller.Enabled) Call(form, "btnInspection_Camera_Controller_Cancel_Click", null, EventArgs.Empty);
+                };
+                boxes.Start();
+                Call(form, "btnInspection_Camera_CheckOpticalAxisGaps_SettingThreshold_Click", Field<Button>(form, "btnInspection_Camera_IN_CheckOpticalAxisGaps_SettingThreshold"), EventArgs.Empty);
+                Assert.Single(shown);
+                // Red, green and blue: each announced, then stopped at the empty image.
+                Call(form, "btnInspection_Camera_IN_CheckColor_SettingArea_Click", Field<Button>(form, "btnInspection_Camera_IN_CheckColor_SettingArea"), EventArgs.Empty);
+                Assert.Equal(7, shown.Count);
+            }
+        }
+
+        [Fact]
+        public void ControllerClampsTypedValuesToTheBars()
+        {
+            using (FormParameter form = new FormParameter(new SettingParameterFR_CAM_IF()))
+            {
+                Call(form, "FormParameter_Load", null, EventArgs.Empty);
+                TextBox x = Field<TextBox>(form, "txtInspection_Camera_Controller_x");
+                x.Text = "5000";
+                Call(form, "txtInspection_Camera_CheckOpticalAxisGaps_Controller_x_Leave", x, EventArgs.Empty);
+                Assert.Equal(1000, Field<TrackBar>(form, "tbInspection_Camera_Controller_x").Value);
+                Assert.Equal("1000", x.Text);
+
+                TextBox theta = Field<TextBox>(form, "txtInspection_Camera_Controller_Theta");
+                theta.Text = "-200";
+                Call(form, "txtInspection_Camera_CheckOpticalAxisGaps_Controller_t_Leave", theta, EventArgs.Empty);
+                Assert.Equal(-900, Field<TrackBar>(form, "tbInspection_Camera_Controller_Theta").Value);
+                Assert.Equal(-90f, float.Parse(theta.Text));
+
+                TextBox hue = Field<TextBox>(form, "txtInspection_Camera_Controller_HueOffset");
+                hue.Text = "500";
+                Assert.Equal(180, Field<TrackBar>(form, "tbInspection_Camera_Controller_HueOffset").Value);
+                Assert.Equal("180", hue.Text);
+            }
         }
 
         [Fact]

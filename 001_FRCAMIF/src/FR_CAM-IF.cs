@@ -476,6 +476,7 @@ namespace FR_CAM_IF
                         false, strInspectLimitSampleImagePath,
                         Define.CameraInspectItem.CheckResolution);
                     dlgAutoJudge.ShowDialog();
+                    dlgAutoJudge.Dispose();
                 
                     if (dlgAutoJudge.visualInspectionResult)
                     {

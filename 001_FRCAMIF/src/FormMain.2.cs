@@ -321,11 +321,12 @@ namespace FR_CAM_IF
                 }
 
                 // Another aging pass runs only when the result is OK. It also runs on NG when
-                // NGSetting is enabled, or on NG in CHECK mode. Any other result (NotJudge,
-                // CheckNG, NONE, errors) ends the loop early, even if loopCount is not reached.
+                // NGSetting is enabled, or in CHECK mode when the NG results gave NotJudge. Any
+                // other result (CheckNG, NONE, errors) ends the loop early, even if loopCount is
+                // not reached.
                 if (!(flagResult == NtdDefine.TestResult.OK ||
                     (flagResult == NtdDefine.TestResult.NG && Program.clsMngApp.application.NGSetting.get()) ||
-                    (flagResult == NtdDefine.TestResult.NG && Program.clsMng.sequence.testMode.get() == "CHECK"))) break;
+                    (flagResult == NtdDefine.TestResult.HAND_OK && Program.clsMng.sequence.testMode.get() == "CHECK"))) break;
                 ctAging++;
             }
 

@@ -61,9 +61,10 @@ namespace FR_CAM_IF
             try
             {
                 // The writer opens in append mode, so each call adds one row.
-                StreamWriter sw = new StreamWriter(OutputFile, true);
-                sw.WriteLine(csvColumn + csvAllData);
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(OutputFile, true))
+                {
+                    sw.WriteLine(csvColumn + csvAllData);
+                }
             }
             catch (System.IO.IOException msg)
             {
@@ -141,13 +142,13 @@ namespace FR_CAM_IF
                         strLogFilename = strLogFilename + "_000";
                     }
                 }
-                // If GetFiles throws, the catch below only logs the error. The name is then
-                // returned without a counter or a ".log" extension.
                 strLogFilename = strLogFilename + ".log";
             }
             catch (System.Exception Err)
             {
+                // If GetFiles throws, the error is logged and the name gets the first counter.
                 Program.clsSysLogger.Write(Err.Message, MioLogWriter.LogLevel.Error);
+                strLogFilename = strLogFilename + "_000.log";
             }
 
             string strNewFileName = System.IO.Path.Combine(strOutputPath, strLogFilename);
@@ -167,9 +168,18 @@ namespace FR_CAM_IF
             strContents = strHeader + System.Environment.NewLine + strContents;
 
             //Write Log
-            StreamWriter sw = new StreamWriter(OutputFile, true);
-            sw.Write(strContents);
-            sw.Close();
+            try
+            {
+                using (StreamWriter sw = new StreamWriter(OutputFile, true))
+                {
+                    sw.Write(strContents);
+                }
+            }
+            catch (System.Exception msg)
+            {
+                MessageBox.Show("Failed to write log files.\r\n" + msg.Message, "",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private bool LoadBarcode()

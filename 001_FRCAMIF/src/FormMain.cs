@@ -965,6 +965,7 @@ namespace FR_CAM_IF
                             // operator left in it once the modal dialog closes.
                             FormVisualInspect frm = new FormVisualInspect(inspectProperty, visualInspectionResults);
                             frm.ShowDialog();
+                            frm.Dispose();
 
                             String txt = "";
                             String val = "";

@@ -408,6 +408,7 @@ namespace FR_CAM_IF
             corners.SetPixel(1, corners.Height - 1, this.BackColor);
             corners.SetPixel(0, corners.Height - 2, this.BackColor);
 
+            if (pnlMessage.BackgroundImage != null) pnlMessage.BackgroundImage.Dispose();
             pnlMessage.BackgroundImage = corners;
 
             Bitmap corners2 = new Bitmap(pnlTestButton.Width, pnlTestButton.Height);
@@ -420,6 +421,7 @@ namespace FR_CAM_IF
             corners2.SetPixel(corners2.Width - 2, corners2.Height - 1, this.BackColor);
             corners2.SetPixel(corners2.Width - 1, corners2.Height - 2, this.BackColor);
 
+            if (pnlTestButton.BackgroundImage != null) pnlTestButton.BackgroundImage.Dispose();
             pnlTestButton.BackgroundImage = corners2;
         }
 
@@ -466,6 +468,7 @@ namespace FR_CAM_IF
             // バージョン情報画面起動
             Form form = new FormAbout();
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -481,6 +484,7 @@ namespace FR_CAM_IF
         {
             Form form = new FormSetting();
             form.ShowDialog();
+            form.Dispose();
 
             // 設定情報表示update
             this.updateFormLabelsOfSetupFile();
@@ -528,6 +532,7 @@ namespace FR_CAM_IF
             string backAtCrc = Program.clsMng.sequence.calcCrc();
             Form form = new FormGroupFile();
             form.ShowDialog();
+            form.Dispose();
 
             // CRC値が変わった場合、検査結果の表示をクリアする。
             if (backAtCrc != Program.clsMng.sequence.calcCrc())

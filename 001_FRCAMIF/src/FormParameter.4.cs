@@ -74,6 +74,7 @@ namespace FR_CAM_IF
 		{
 			if (iplImagePtr == IntPtr.Zero) {
 				MessageBox.Show("iplImagePtr is empty.");
+				return;
 			}
 			
 			// Delete Image
@@ -91,6 +92,7 @@ namespace FR_CAM_IF
 			iplImagePtrDest = MioOpenCVWrapper.cvCloneImage(iplImagePtr);
 			Bitmap bitmap = MioOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest);
 
+			if (pictureBoxStandardChart.Image != null) pictureBoxStandardChart.Image.Dispose();
 			pictureBoxStandardChart.Image = bitmap;
 			pictureBoxStandardChart.Refresh();
 
@@ -323,6 +325,7 @@ namespace FR_CAM_IF
 
 			if (iplImagePtr == IntPtr.Zero) {
 				MessageBox.Show("iplImagePtr is empty.");
+				return;
 			}
 			
 			//Delete Image
@@ -335,6 +338,7 @@ namespace FR_CAM_IF
 			iplImagePtrDest = MioOpenCVWrapper.cvCloneImage(iplImagePtr);
 			Bitmap bitmap = MioOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest);
 			
+			if (pictureBoxStandardChart.Image != null) pictureBoxStandardChart.Image.Dispose();
 			pictureBoxStandardChart.Image = bitmap;
 			pictureBoxStandardChart.Refresh();
 

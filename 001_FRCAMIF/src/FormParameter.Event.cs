@@ -321,7 +321,7 @@ namespace FR_CAM_IF
        
         /// <summary>
         /// Text that does not parse leaves the bar and image unchanged. A parsed value outside the
-        /// bar's Minimum and Maximum makes the Value setter throw ArgumentOutOfRangeException.
+        /// bar's Minimum and Maximum is clamped to it and written back to the text box.
         /// </summary>
         private void txtInspection_Camera_CheckOpticalAxisGaps_Controller_x_Leave(object sender, EventArgs e)
         {
@@ -332,7 +332,9 @@ namespace FR_CAM_IF
                 return;
             }
             // The bar is updated before redrawing, but the redraw reads the text box, not the bar.
-            tbInspection_Camera_Controller_x.Value = intTemp;
+            int clamped = Math.Max(tbInspection_Camera_Controller_x.Minimum, Math.Min(tbInspection_Camera_Controller_x.Maximum, intTemp));
+            if (clamped != intTemp) textbox.Text = clamped.ToString();
+            tbInspection_Camera_Controller_x.Value = clamped;
             controlImageAtSequence(settingControllerSequenceState, SettingControllerType.X);
         }
 
@@ -344,13 +346,15 @@ namespace FR_CAM_IF
             {
                 return;
             }
-            tbInspection_Camera_Controller_y.Value = intTemp;
+            int clamped = Math.Max(tbInspection_Camera_Controller_y.Minimum, Math.Min(tbInspection_Camera_Controller_y.Maximum, intTemp));
+            if (clamped != intTemp) textbox.Text = clamped.ToString();
+            tbInspection_Camera_Controller_y.Value = clamped;
             controlImageAtSequence(settingControllerSequenceState, SettingControllerType.Y);
         }
 
         /// <summary>
-        /// A value that parses but is outside the bar's range after scaling throws when assigned to
-        /// Value.
+        /// A value that parses but is outside the bar's range after scaling is clamped to it and
+        /// written back to the text box.
         /// </summary>
         private void txtInspection_Camera_CheckOpticalAxisGaps_Controller_t_Leave(object sender, EventArgs e)
         {
@@ -360,7 +364,10 @@ namespace FR_CAM_IF
             {
                 return;
             }
-            tbInspection_Camera_Controller_Theta.Value = toThetaToTrackBarIntValue(floatTemp);
+            int value = toThetaToTrackBarIntValue(floatTemp);
+            int clamped = Math.Max(tbInspection_Camera_Controller_Theta.Minimum, Math.Min(tbInspection_Camera_Controller_Theta.Maximum, value));
+            if (clamped != value) textbox.Text = toTrackBarIntValueToTheta(clamped).ToString();
+            tbInspection_Camera_Controller_Theta.Value = clamped;
             controlImageAtSequence(settingControllerSequenceState, SettingControllerType.Theta);
         }
 
@@ -372,7 +379,9 @@ namespace FR_CAM_IF
             {
                 return;
             }
-            tbInspection_Camera_Controller_Rect.Value = intTemp;
+            int clamped = Math.Max(tbInspection_Camera_Controller_Rect.Minimum, Math.Min(tbInspection_Camera_Controller_Rect.Maximum, intTemp));
+            if (clamped != intTemp) textbox.Text = clamped.ToString();
+            tbInspection_Camera_Controller_Rect.Value = clamped;
             controlImageAtSequence(settingControllerSequenceState, SettingControllerType.Rect);
         }
 
@@ -389,9 +398,11 @@ namespace FR_CAM_IF
             {
                 return;
             }
-            // The same range rule applies: an integer outside the hue bar's range throws as soon
-            // as it is typed.
-            tbInspection_Camera_Controller_HueOffset.Value = intTemp;
+            // The same range rule applies: an integer outside the hue bar's range is clamped as
+            // soon as it is typed.
+            int clamped = Math.Max(tbInspection_Camera_Controller_HueOffset.Minimum, Math.Min(tbInspection_Camera_Controller_HueOffset.Maximum, intTemp));
+            if (clamped != intTemp) textbox.Text = clamped.ToString();
+            tbInspection_Camera_Controller_HueOffset.Value = clamped;
             controlImageAtSequence(settingControllerSequenceState, SettingControllerType.Hue_offset);
         }
 
@@ -500,6 +511,7 @@ namespace FR_CAM_IF
             // into the second image.
             Bitmap bmp = MioOpenCVWrapper.iplImagePtrToBitmap(iplImagePtrDest2);
 
+            if (pictureBox.Image != null) pictureBox.Image.Dispose();
             pictureBox.Image = bmp;
             pictureBox.Refresh();
 

@@ -249,6 +249,7 @@ namespace FR_CAM_IF
                 return false;
             }
 
+            if (pictureBox.Image != null) pictureBox.Image.Dispose();
             pictureBox.Image = null;
             cvReleaseImage(ref iplImagePtrDest2);
             cvReleaseImage(ref iplImagePtrDest);
@@ -314,6 +315,7 @@ namespace FR_CAM_IF
             CvPoint rightbottom = cvPoint(lefttop.x + rect, lefttop.y + rect);
             Color color = text == "r" ? Color.Red : text == "g" ? Color.Lime : Color.Blue;
 
+            if (pictureBox.Image != null) pictureBox.Image.Dispose();
             pictureBox.Image = null;
             cvReleaseImage(ref iplImagePtrDest);
             iplImagePtrDest = cvCloneImage(iplImagePtrSrc);
@@ -346,6 +348,7 @@ namespace FR_CAM_IF
             CvPoint lefttop = getLblPattern_point(lblLefttop);
             CvPoint rightbottom = getLblPattern_point(lblRightbottom);
 
+            if (pictureBox.Image != null) pictureBox.Image.Dispose();
             pictureBox.Image = null;
             cvReleaseImage(ref iplImagePtrDest);
             iplImagePtrDest = cvCloneImage(iplImagePtrSrc);

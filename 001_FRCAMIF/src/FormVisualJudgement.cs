@@ -37,6 +37,7 @@ namespace FR_CAM_IF
                 string limitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_" + item + "_" + camera];
                 FormVisualJudgement visualJudgementForm = new FormVisualJudgement(inspectProperty, imageIndex, false, limitSampleImagePath, item);
                 visualJudgementForm.ShowDialog();
+                visualJudgementForm.Dispose();
                 if (visualJudgementForm.visualInspectionResult)
                 {
                     visualInspectionResults[imageIndex] = Define.VisualInspectionState.HAND_OK;

@@ -355,6 +355,7 @@ namespace FR_CAM_IF
                     FormVisualJudgement visualJudgementForm = new FormVisualJudgement(inspectProperty, imageIndex,
                         false, null, Define.CameraInspectItem.CheckOpticalAxisGaps);
                     visualJudgementForm.ShowDialog();
+                    visualJudgementForm.Dispose();
                     // The operator's approval turns NG into OK, and HAND_OK records that the pass
                     // came from an overrule.
                     if (visualJudgementForm.visualInspectionResult)

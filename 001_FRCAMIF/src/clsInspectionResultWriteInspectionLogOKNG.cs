@@ -23,9 +23,9 @@ namespace FR_CAM_IF
             {
                 string judge = (mainInspectResult == NtdDefine.TestResult.OK || mainInspectResult == NtdDefine.TestResult.HAND_OK) ? "OK" : "NG";
                 Logger.WriteWithDateTime("Inspection result = " + mainInspectResult + " -> " + judge + Environment.NewLine);
-                // Same culture-dependent date format as the start entry, followed by the judgement,
-                // for example "2024/01/02#03:04#OK".
-                string returnStr = DateTime.Now.ToString("yyyy/MM/dd#HH:mm") + "#" + judge;
+                // Same date format as the start entry, followed by the judgement, for example
+                // "2024/01/02#03:04#OK".
+                string returnStr = DateTime.Now.ToString("yyyy/MM/dd#HH:mm", System.Globalization.CultureInfo.InvariantCulture) + "#" + judge;
                 // 検査結果ログを書き込む
                 F2USBCommand command1 = new F2USBCommand(WeldaRa.NtdDefine.EnumFRCommand.遮光板検査結果登録, returnStr);
                 CommunicationResultF2USB res1 = comFR.SendCommandWithRetry(command1);

@@ -15,9 +15,8 @@ namespace FR_CAM_IF
 
             if (sequenceResult == ResultType.OK)
             {
-                // In .NET custom formats, "/" and ":" are replaced by the current culture's date
-                // and time separators, so the string sent depends on the PC's regional settings.
-                string returnStr = DateTime.Now.ToString("yyyy/MM/dd#HH:mm");
+                // The invariant culture keeps "/" and ":" whatever the PC's regional settings.
+                string returnStr = DateTime.Now.ToString("yyyy/MM/dd#HH:mm", System.Globalization.CultureInfo.InvariantCulture);
                 // 検査ログを書き込む
                 F2USBCommand command1 = new F2USBCommand(WeldaRa.NtdDefine.EnumFRCommand.遮光板検査ログ登録, returnStr);
                 CommunicationResultF2USB res1 = comFR.SendCommandWithRetry(command1);
