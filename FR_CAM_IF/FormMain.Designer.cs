@@ -6,7 +6,7 @@ namespace FR_CAM_IF
     partial class FormMain
     {
         /// <summary>
-        /// 必要なデザイナ変数です。（Dispose は FormMain.3.cs）
+        /// 必要なデザイナ変数です。（Dispose は FormMain.LogFiles.cs）
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
