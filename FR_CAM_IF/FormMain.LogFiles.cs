@@ -13,7 +13,7 @@ namespace FR_CAM_IF
     public partial class FormMain : MioForm
     {
         //LOG
-        private void WriteSummrayCsv(string OutputFile)
+        private void WriteSummaryCsv(string OutputFile)
         {
             //Write Column
             string csvColumn = "";
@@ -251,7 +251,7 @@ namespace FR_CAM_IF
             }
         }
 
-        private bool checkRIDIC()
+        private bool checkLockFile()
         {
             bool rt = true;
             string message = "";
@@ -288,7 +288,7 @@ namespace FR_CAM_IF
             return rt;
         }
 
-        private bool deleteRIDIC()
+        private bool deleteLockFile()
         {
             string message = "";
             bool rt = true;

@@ -861,13 +861,13 @@ namespace FR_CAM_IF
             string csvFileName = System.Environment.MachineName + "_" + testMode + "_" + dt.ToString("yyyyMMdd") + ".csv";
             csvFileName = Path.Combine(outputPath, csvFileName);
             csvOutputFilePath = csvFileName;
-            WriteSummrayCsv(csvFileName);
+            WriteSummaryCsv(csvFileName);
 
             // 詳細版
             WriteDetailsLog(detailsLogFileName, strLogWriter);
         }
 
-        private void makeInspectDirecotry(DateTime dt)
+        private void makeInspectDirectory(DateTime dt)
         {
             string logFilePath = "";
             if (ConfigurationSettings.AppSettings["TestLogOutputPath"] != null)

@@ -70,9 +70,9 @@ namespace FR_CAM_IF
 
         private void btnStartTest_Click(object sender, EventArgs e)
         {
-            // The check at the start is paired with deleteRIDIC at the end of this method. Both
+            // The check at the start is paired with deleteLockFile at the end of this method. Both
             // happen once per button press, not per pass.
-            if (!checkRIDIC()) return;
+            if (!checkLockFile()) return;
             // One communication object serves every aging pass. It is disposed only after the loop
             // ends at the DisposeFR call.
             comFR = new NtdCommunicateFR();
@@ -156,7 +156,7 @@ namespace FR_CAM_IF
                 // directory time has minute precision with seconds dropped. DateTime.Parse uses
                 // the current culture to read it, so the format written at the Date header must
                 // stay readable by it.
-                makeInspectDirecotry(DateTime.Parse(SummaryCsv.Header["Date"].ToString()));
+                makeInspectDirectory(DateTime.Parse(SummaryCsv.Header["Date"].ToString()));
 
                 // The serial header is set here only when the setup already supplies a serial
                 // number.
@@ -298,12 +298,12 @@ namespace FR_CAM_IF
                 // already been stopped and recorded.
                 timeStatus.Stop();
                 timeStatus.Dispose();
+                string logFilePath = "";
                 string csvFilePath = "";
-                string csvDirectory = "";
-                // WriteTestLog returns the CSV path and directory that saveCabinet then uses, so
+                // WriteTestLog returns the details log and CSV paths that saveCabinet then uses, so
                 // the log must be written first.
-                WriteTestLog(Program.clsLogWriterString.GetLog(), out csvFilePath, out csvDirectory);
-                saveCabinet(csvFilePath, csvDirectory);
+                WriteTestLog(Program.clsLogWriterString.GetLog(), out logFilePath, out csvFilePath);
+                saveCabinet(logFilePath, csvFilePath);
 
                 // On OK or NotJudge the error list is emptied. This keeps error codes collected
                 // during the run from being shown as the NG code.
@@ -338,7 +338,7 @@ namespace FR_CAM_IF
             // settings were rewritten during the passes.
             updateFormLabelsOfSetupFile();
             btnStartTest.Focus();
-            deleteRIDIC();
+            deleteLockFile();
         }
 
         private void clearFormLabelOfInspect()

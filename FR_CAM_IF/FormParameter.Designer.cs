@@ -158,7 +158,7 @@ namespace FR_CAM_IF
             this.lblInspection_Camera_IN_CheckColor_CheckAreaBlue_HueMax = new Label { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(852, 274), Name = "lblInspection_Camera_IN_CheckColor_CheckAreaBlue_HueMax", Size = new Size(62, 22), TextAlign = ContentAlignment.MiddleCenter };
             this.lblInspection_Camera_IN_CheckColor_CheckAreaBlue_HueZero = new Label { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(916, 274), Name = "lblInspection_Camera_IN_CheckColor_CheckAreaBlue_HueZero", Size = new Size(62, 22), TextAlign = ContentAlignment.MiddleCenter };
             this.btnInspection_Camera_IN_CheckColor_SettingArea = new Button { Location = new Point(504, 304), Name = "btnInspection_Camera_IN_CheckColor_SettingArea", Size = new Size(186, 30), TabIndex = 2, Tag = "1", Text = "Set Color Area" };
-            this.btnInspection_Camera_IN_CheckColor_SettingArea.Click += new System.EventHandler(this.btnInspection_Camera_IN_CheckColor_SettingArea_Click);
+            this.btnInspection_Camera_IN_CheckColor_SettingArea.Click += new System.EventHandler(this.btnInspection_Camera_CheckColor_SettingArea_Click);
             this.tpStandardChart_IN.Controls.AddRange(new Control[] {
                 this.pictureBoxStandardChart_IN, this.btnStandardChart_IN_ShowStandardImage, this.label8, this.lblStandardChart_IN_Pattern_point_1,
                 this.label9, this.lblStandardChart_IN_Pattern_point_2, this.label10, this.lblStandardChart_IN_Pattern_point_3,
@@ -245,7 +245,7 @@ namespace FR_CAM_IF
             this.lblInspection_Camera_OL_CheckColor_CheckAreaBlue_HueMax = new Label { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(852, 274), Name = "lblInspection_Camera_OL_CheckColor_CheckAreaBlue_HueMax", Size = new Size(62, 22), TextAlign = ContentAlignment.MiddleCenter };
             this.lblInspection_Camera_OL_CheckColor_CheckAreaBlue_HueZero = new Label { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(916, 274), Name = "lblInspection_Camera_OL_CheckColor_CheckAreaBlue_HueZero", Size = new Size(62, 22), TextAlign = ContentAlignment.MiddleCenter };
             this.btnInspection_Camera_OL_CheckColor_SettingArea = new Button { Location = new Point(504, 304), Name = "btnInspection_Camera_OL_CheckColor_SettingArea", Size = new Size(186, 30), TabIndex = 2, Tag = "2", Text = "Set Color Area" };
-            this.btnInspection_Camera_OL_CheckColor_SettingArea.Click += new System.EventHandler(this.btnInspection_Camera_IN_CheckColor_SettingArea_Click);
+            this.btnInspection_Camera_OL_CheckColor_SettingArea.Click += new System.EventHandler(this.btnInspection_Camera_CheckColor_SettingArea_Click);
             this.tpStandardChart_OL.Controls.AddRange(new Control[] {
                 this.pictureBoxStandardChart_OL, this.btnStandardChart_OL_ShowStandardImage, this.label29, this.lblStandardChart_OL_Pattern_point_1,
                 this.label30, this.lblStandardChart_OL_Pattern_point_2, this.label31, this.lblStandardChart_OL_Pattern_point_3,
@@ -332,7 +332,7 @@ namespace FR_CAM_IF
             this.lblInspection_Camera_OR_CheckColor_CheckAreaBlue_HueMax = new Label { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(852, 274), Name = "lblInspection_Camera_OR_CheckColor_CheckAreaBlue_HueMax", Size = new Size(62, 22), TextAlign = ContentAlignment.MiddleCenter };
             this.lblInspection_Camera_OR_CheckColor_CheckAreaBlue_HueZero = new Label { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(916, 274), Name = "lblInspection_Camera_OR_CheckColor_CheckAreaBlue_HueZero", Size = new Size(62, 22), TextAlign = ContentAlignment.MiddleCenter };
             this.btnInspection_Camera_OR_CheckColor_SettingArea = new Button { Location = new Point(504, 304), Name = "btnInspection_Camera_OR_CheckColor_SettingArea", Size = new Size(186, 30), TabIndex = 2, Tag = "3", Text = "Set Color Area" };
-            this.btnInspection_Camera_OR_CheckColor_SettingArea.Click += new System.EventHandler(this.btnInspection_Camera_IN_CheckColor_SettingArea_Click);
+            this.btnInspection_Camera_OR_CheckColor_SettingArea.Click += new System.EventHandler(this.btnInspection_Camera_CheckColor_SettingArea_Click);
             this.tpStandardChart_OR.Controls.AddRange(new Control[] {
                 this.pictureBoxStandardChart_OR, this.btnStandardChart_OR_ShowStandardImage, this.label50, this.lblStandardChart_OR_Pattern_point_1,
                 this.label51, this.lblStandardChart_OR_Pattern_point_2, this.label52, this.lblStandardChart_OR_Pattern_point_3,

@@ -14,20 +14,20 @@ namespace FR_CAM_IF
         /// position: 1 is IN, 2 is OL and 3 is OR. Red, green and blue are then set up in that
         /// fixed order.
         /// </summary>
-        private void btnInspection_Camera_IN_CheckColor_SettingArea_Click(object sender, EventArgs e)
+        private void btnInspection_Camera_CheckColor_SettingArea_Click(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
             // int.Parse throws if a button wired to this handler has no numeric Tag. Any number
             // other than 1, 2 or 3 only switches the sequence state to CheckColor and sets up no
             // colour.
-            int c = int.Parse(btn.Tag.ToString());
+            int intTag = int.Parse(btn.Tag.ToString());
 
             // This is set before any colour step. The slider and text handlers read it to decide
             // that X, Y and Rect move the check rectangle and Hue_offset changes the hue, instead
             // of moving the whole image.
             settingControllerSequenceState = SettingControllerSequenceState.CheckColor;
 
-            if( c == 1  )
+            if (intTag == (int)CamId.IN)
             {
                 settingControllerChartState = SettingControllerChartState.IN;
 
@@ -51,7 +51,7 @@ namespace FR_CAM_IF
                 settingAreaCheckColor(iplImagePtr_IN, ref iplImagePtrDest_IN, pictureBoxStandardChart_IN, lblStandardChart_IN_Pattern_point_Intersection, lblInspection_Camera_IN_CheckColor_CheckAreaBlue_ref_point_lefttop, lblInspection_Camera_IN_CheckColor_CheckAreaBlue_ref_point_rightbottom, lblInspection_Camera_IN_CheckColor_CheckAreaBlue_HueAve, lblInspection_Camera_IN_CheckColor_CheckAreaBlue_HueMin, lblInspection_Camera_IN_CheckColor_CheckAreaBlue_HueMax, btnStandardChart_IN_ShowStandardImage, btnInspection_Camera_IN_CheckOpticalAxisGaps_SettingThreshold, btnInspection_Camera_IN_CheckColor_SettingArea, lblInspection_Camera_IN_CheckColor_CheckAreaBlue_HueZero, Convert.ToInt32(ConfigurationSettings.AppSettings["hue_zero_blue"]));
 
             }
-            else if( c == 2 )
+            else if (intTag == (int)CamId.OL)
             {
                 // OL uses the same three steps as IN but with the OL images, picture box and
                 // labels. The config keys are the same, so all positions share one hue-zero value
@@ -70,7 +70,7 @@ namespace FR_CAM_IF
                 settingControllerColorState = SettingControllerColorState.Blue;
                 settingAreaCheckColor(iplImagePtr_OL, ref iplImagePtrDest_OL, pictureBoxStandardChart_OL, lblStandardChart_OL_Pattern_point_Intersection, lblInspection_Camera_OL_CheckColor_CheckAreaBlue_ref_point_lefttop, lblInspection_Camera_OL_CheckColor_CheckAreaBlue_ref_point_rightbottom, lblInspection_Camera_OL_CheckColor_CheckAreaBlue_HueAve, lblInspection_Camera_OL_CheckColor_CheckAreaBlue_HueMin, lblInspection_Camera_OL_CheckColor_CheckAreaBlue_HueMax, btnStandardChart_OL_ShowStandardImage, btnInspection_Camera_OL_CheckOpticalAxisGaps_SettingThreshold, btnInspection_Camera_OL_CheckColor_SettingArea, lblInspection_Camera_OL_CheckColor_CheckAreaBlue_HueZero, Convert.ToInt32(ConfigurationSettings.AppSettings["hue_zero_blue"]));
             }
-            else if (c == 3)
+            else if (intTag == (int)CamId.OR)
             {
                 // OR follows the same pattern. A change to one position's block usually has to be
                 // made in the other two as well.

@@ -340,7 +340,7 @@ namespace FR_CAM_IF
                 MioOpenCVWrapper.CvPoint2D32f dstPoint = MioOpenCVWrapper.cvPoint2D32f(inspectProperty.intersection[imageIndex].x, inspectProperty.intersection[imageIndex].y);
                 float targetTheta = inspectProperty.diffThetaAve[imageIndex];
                 MioOpenCVWrapper.drawPatternsMatchingCalibRot(inspectProperty.iplImagePtrDest[imageIndex], matchingResults, dstPoint, targetTheta);
-                DelegeteWriteText.refresh(ownControl, picChart);
+                DelegateWriteText.refresh(ownControl, picChart);
             }
 
             // A camera marked NOT_GET_IMAGE keeps that state, and no operator dialog is shown for
@@ -371,7 +371,7 @@ namespace FR_CAM_IF
             if (visualInspectionResults[imageIndex] == Define.VisualInspectionState.HAND_OK)
                 this.setLabelHandOK(judgeStr != "" ? judgeStr : "-", lblResult);
             else
-                NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, judgeStr != "" ? judgeStr : "-");
+                NtdUtility.WriteResultToResultLabel2(DelegateWriteText, ownControl, lblResult, sequenceResult, judgeStr != "" ? judgeStr : "-");
 
             // Returns false on every path; the outcome is carried in sequenceResult.
             return false;

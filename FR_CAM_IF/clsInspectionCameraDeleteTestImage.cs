@@ -20,7 +20,7 @@ namespace FR_CAM_IF
             Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
 
             //シーケンス結果を表示する
-            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, Define.LABEL_SHORT_NOT_GET_IMAGE);
+            NtdUtility.WriteResultToResultLabel2(DelegateWriteText, ownControl, lblResult, sequenceResult, Define.LABEL_SHORT_NOT_GET_IMAGE);
 
             // Returning false is this step's only outcome; the caller never gets true from here,
             // whatever happened before it.

@@ -93,7 +93,7 @@ namespace FR_CAM_IF
                 visualInspectionResults[imageIndex] = Define.VisualInspectionState.UNDEFINE;
             }
 
-            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, resultString != "" ? resultString : "-");
+            NtdUtility.WriteResultToResultLabel2(DelegateWriteText, ownControl, lblResult, sequenceResult, resultString != "" ? resultString : "-");
             return false;
         }
 

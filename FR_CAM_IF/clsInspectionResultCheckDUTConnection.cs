@@ -53,7 +53,7 @@ namespace FR_CAM_IF
                 }
             }
 
-            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, version != "" ? version : "-");
+            NtdUtility.WriteResultToResultLabel2(DelegateWriteText, ownControl, lblResult, sequenceResult, version != "" ? version : "-");
 
             return false;
         }

@@ -40,7 +40,7 @@ namespace FR_CAM_IF
                 }
             }
 
-            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel2(DelegateWriteText, ownControl, lblResult, sequenceResult, "-");
             return false;
         }
     }

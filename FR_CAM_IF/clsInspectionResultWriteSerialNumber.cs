@@ -65,7 +65,7 @@ namespace FR_CAM_IF
                 sequenceResult = ResultType.NG;
             }
 
-            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel2(DelegateWriteText, ownControl, lblResult, sequenceResult, "-");
 
             return false;
         }

@@ -16,10 +16,10 @@ namespace FR_CAM_IF
     public class clsProcessFR_CAM_IF : clsProcess
     {
         /// <summary>
-        /// The UI control that DelegeteWriteText uses to update the labels.
+        /// The UI control that DelegateWriteText uses to update the labels.
         /// </summary>
         public Control ownControl;
-        public MioDelegateWriteText DelegeteWriteText;
+        public MioDelegateWriteText DelegateWriteText;
         public NtdLogger Logger;
 
         public NtdCommunicateFR comFR;
@@ -46,7 +46,7 @@ namespace FR_CAM_IF
 
         public clsProcessFR_CAM_IF()
         {
-            DelegeteWriteText = new MioDelegateWriteText();
+            DelegateWriteText = new MioDelegateWriteText();
         }
 
         /// <summary>
@@ -93,8 +93,8 @@ namespace FR_CAM_IF
         /// </summary>
         protected void setLabelHandOK(string resultString, Label lblTarget)
         {
-            DelegeteWriteText.setBackGroundColor(Define.COLOR_HAND_OK, ownControl, lblTarget);
-            DelegeteWriteText.writeText(resultString, ownControl, lblTarget);
+            DelegateWriteText.setBackGroundColor(Define.COLOR_HAND_OK, ownControl, lblTarget);
+            DelegateWriteText.writeText(resultString, ownControl, lblTarget);
         }
     }
 
@@ -241,7 +241,7 @@ namespace FR_CAM_IF
                 cvReleaseImage(ref tmpRT);
                 cvReleaseImage(ref tmpRB);
 
-                DelegeteWriteText.refresh(ownControl, picChart);
+                DelegateWriteText.refresh(ownControl, picChart);
             }
 
             string resultWhiteArea = "";
@@ -495,7 +495,7 @@ namespace FR_CAM_IF
             }
             else
             {
-                NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult,
+                NtdUtility.WriteResultToResultLabel2(DelegateWriteText, ownControl, lblResult, sequenceResult,
                     resultWhiteArea != "" ? resultWhiteArea : "-");
             }
 

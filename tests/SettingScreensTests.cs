@@ -114,7 +114,7 @@ namespace FR_CAM_IF.Tests
                 Call(form, "btnInspection_Camera_CheckOpticalAxisGaps_SettingThreshold_Click", Field<Button>(form, "btnInspection_Camera_IN_CheckOpticalAxisGaps_SettingThreshold"), EventArgs.Empty);
                 Assert.Single(shown);
                 // Red, green and blue: each announced, then stopped at the empty image.
-                Call(form, "btnInspection_Camera_IN_CheckColor_SettingArea_Click", Field<Button>(form, "btnInspection_Camera_IN_CheckColor_SettingArea"), EventArgs.Empty);
+                Call(form, "btnInspection_Camera_CheckColor_SettingArea_Click", Field<Button>(form, "btnInspection_Camera_IN_CheckColor_SettingArea"), EventArgs.Empty);
                 Assert.Equal(7, shown.Count);
             }
         }
