@@ -20,7 +20,7 @@ namespace FR_CAM_IF
             // The six results map in fixed order: indices 0-2 are the white images of IN, OL and
             // OR, and 3-5 are the chart images of the same cameras. The CSV column order depends
             // on this index order.
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < Define.IMAGE_INDEX_COUNT; i++)
             {
                 if (visualInspectionResults[i] == Define.VisualInspectionState.AUTO_OK) str = "AO";
                 else if (visualInspectionResults[i] == Define.VisualInspectionState.AUTO_NG) str = "AN";
@@ -28,12 +28,12 @@ namespace FR_CAM_IF
                 else if (visualInspectionResults[i] == Define.VisualInspectionState.HAND_NG) str = "HN";
                 else if (visualInspectionResults[i] == Define.VisualInspectionState.NOT_GET_IMAGE) str = "-";
                 else str = "?";
-                if (i == 0) SummaryCsv.Header["VI White IN"] = str;
-                else if (i == 1) SummaryCsv.Header["VI White OL"] = str;
-                else if (i == 2) SummaryCsv.Header["VI White OR"] = str;
-                else if (i == 3) SummaryCsv.Header["VI Chart IN"] = str;
-                else if (i == 4) SummaryCsv.Header["VI Chart OL"] = str;
-                else if (i == 5) SummaryCsv.Header["VI Chart OR"] = str;
+                if (i == Define.IMAGE_INDEX_WHITE_IN) SummaryCsv.Header["VI White IN"] = str;
+                else if (i == Define.IMAGE_INDEX_WHITE_OL) SummaryCsv.Header["VI White OL"] = str;
+                else if (i == Define.IMAGE_INDEX_WHITE_OR) SummaryCsv.Header["VI White OR"] = str;
+                else if (i == Define.IMAGE_INDEX_CHART_IN) SummaryCsv.Header["VI Chart IN"] = str;
+                else if (i == Define.IMAGE_INDEX_CHART_OL) SummaryCsv.Header["VI Chart OL"] = str;
+                else if (i == Define.IMAGE_INDEX_CHART_OR) SummaryCsv.Header["VI Chart OR"] = str;
             }
         }
         #endregion
@@ -56,8 +56,7 @@ namespace FR_CAM_IF
         private void SystemInitialize()
         {
             BaseMarginLeft = btnFile.Left;
-            int major = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major;
-            string version = major.ToString();
+            string version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString();
             // The minor number is padded to two digits, so version 1.5 is shown as "1.05".
             version += "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString("00");
             base.Text = string.Format("FR_CAM-IF Ver {0}", version);
@@ -79,7 +78,7 @@ namespace FR_CAM_IF
             int loopCount = 1;
             if (Program.clsMngApp.application.LoopSettingEnable.get())
             {
-                loopCount = Convert.ToInt32(Program.clsMngApp.application.LoopSettingCount.get());
+                loopCount = Program.clsMngApp.application.LoopSettingCount.get();
             }
             // This clear runs before inspectProperty is replaced, so images owned by the previous
             // run's property are deleted here.
@@ -133,12 +132,11 @@ namespace FR_CAM_IF
                 NtdErrorCodeFR.MAIN_FORM = this;
                 // Error-code globals are set before the sequence starts, because the sequence
                 // reports through them. The first and last error codes are cleared per pass.
-                NtdErrorCodeFR.SYSTEM_NO_ERROR_CODE = "61";
+                NtdErrorCodeFR.SYSTEM_NO_ERROR_CODE = Define.SYSTEM_NO_ERROR_CODE;
                 NtdErrorCodeFR.clearFirstErrorCode();
                 NtdErrorCodeFR.LastErrorCode = "";
 
-                int major = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major;
-                string ver = major.ToString();
+                string ver = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString();
                 ver += "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString("00");
                 // The logged version adds the revision: 1.5 with revision 3 becomes "1.05.3".
                 strSoftWareVersion = ver + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Revision.ToString();
@@ -253,9 +251,9 @@ namespace FR_CAM_IF
                     if (sequenceResultManager.getResult(stateType.Inspection_Camera_OR_CheckColor) == ResultType.ERROR) cntNG++;
 
                     // In CHECK mode cntAll counts the non-OK results among the twelve checks. If
-                    // every non-OK result is NG, the verdict is NotJudge. This includes the case
+                    // every non-OK result is NG, the verdict is HAND_OK. This includes the case
                     // where all twelve are OK, because then both counts are 0. If every non-OK
-                    // result is ERROR, the verdict is CheckNG. Any mix only shows a message and
+                    // result is ERROR, the verdict is CHECKNG. Any mix only shows a message and
                     // leaves flagResult as NONE.
                     if (cntAll == cntNoJudgment)
                     {
@@ -305,7 +303,7 @@ namespace FR_CAM_IF
                 WriteTestLog(Program.clsLogWriterString.GetLog(), out logFilePath, out csvFilePath);
                 saveCabinet(logFilePath, csvFilePath);
 
-                // On OK or NotJudge the error list is emptied. This keeps error codes collected
+                // On OK or HAND_OK the error list is emptied. This keeps error codes collected
                 // during the run from being shown as the NG code.
                 if (flagResult == NtdDefine.TestResult.OK || flagResult == NtdDefine.TestResult.HAND_OK) {
                     cmbError.Items.Clear();
@@ -321,8 +319,8 @@ namespace FR_CAM_IF
                 }
 
                 // Another aging pass runs only when the result is OK. It also runs on NG when
-                // NGSetting is enabled, or in CHECK mode when the NG results gave NotJudge. Any
-                // other result (CheckNG, NONE, errors) ends the loop early, even if loopCount is
+                // NGSetting is enabled, or in CHECK mode when the NG results gave HAND_OK. Any
+                // other result (CHECKNG, NONE, errors) ends the loop early, even if loopCount is
                 // not reached.
                 if (!(flagResult == NtdDefine.TestResult.OK ||
                     (flagResult == NtdDefine.TestResult.NG && Program.clsMngApp.application.NGSetting.get()) ||

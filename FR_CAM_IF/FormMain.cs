@@ -55,7 +55,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionResultCheckDUTConnection proc = new clsInspectionResultCheckDUTConnection();
 
-                        proc.ErrorLocation = 102;
+                        proc.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_RESULT_CHECKDUTCONNECTION;
 
 	                    // The line break in the label text is flattened so the title fits on one
 	                    // log line.
@@ -85,7 +85,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionResultWriteSerialNumber proc = new clsInspectionResultWriteSerialNumber();
 
-                        proc.ErrorLocation      = 103;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_RESULT_WRITESERIALNUMBER;
 
 	                    proc.sequenceTitle      = lblTitle_Result_WriteSerialNumber.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -109,7 +109,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionResultWriteInspectionLogStart proc = new clsInspectionResultWriteInspectionLogStart();
 
-                        proc.ErrorLocation      = 104;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_RESULT_WRITEINSPECTIONLOGSTART;
 
 	                    proc.sequenceTitle      = lblTitle_Result_WriteInspectionLogStart.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -138,7 +138,7 @@ namespace FR_CAM_IF
                         // x02 chart capture, x03 stain, x04 axis, x05 resolution, x06 colour and
                         // x07 delete. The number reflects the kind of step, not the order it runs
                         // in.
-                        proc.ErrorLocation      = 202;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_GETTESTIMAGECHART;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_GetTestImageCHART.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -153,7 +153,7 @@ namespace FR_CAM_IF
                         // Index 3 is the IN chart slot. The axis, resolution and colour checks for
                         // IN read the same index and picture box, so this capture must run before
                         // them.
-                        proc.imageIndex         = 3;
+                        proc.imageIndex         = Define.IMAGE_INDEX_CHART_IN;
                         proc.picImage           = pbChart_IN;
                         proc.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_Chart_IN"];
                         // Convert.ToInt32 returns 0 for a missing key, which leaves debug mode
@@ -181,7 +181,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckOpticalAxisGaps proc = new clsInspectionCameraCheckOpticalAxisGaps();
 
-                        proc.ErrorLocation      = 204;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_CHECKOPTICALAXISGAPS;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckOpticalAxisGaps.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -192,7 +192,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                     = SummaryCsv;
                         proc.inspectProperty                = inspectProperty;
                         proc.picChart                       = pbChart_IN;
-                        proc.imageIndex                     = 3;
+                        proc.imageIndex                     = Define.IMAGE_INDEX_CHART_IN;
                         // Each camera uses its own reference chart setting and threshold, so
                         // values from one camera must not be shared with another.
                         proc.Inspection_Camera_StandardChartSetting     = Program.clsMng.parameter.Inspection_Camera_StandardChartSetting_IN;
@@ -213,7 +213,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckResolution proc = new clsInspectionCameraCheckResolution();
 
-                        proc.ErrorLocation      = 205;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_CHECKRESOLUTION;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckResolution.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -224,7 +224,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                                = SummaryCsv;
                         proc.inspectProperty                           = inspectProperty;
                         proc.picChart                                  = pbChart_IN;
-                        proc.imageIndex                                = 3;
+                        proc.imageIndex                                = Define.IMAGE_INDEX_CHART_IN;
                         // get(0d) supplies 0 as the fallback value of the parameter. The same
                         // applies to every get(...) call below.
                         proc.Inspection_Camera_CheckResolution_NGWhiteAreaPercentCenter     = Program.clsMng.parameter.Inspection_Camera_IN_CheckResolution_NGWhiteAreaPercentCenter.get(0d);
@@ -251,7 +251,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckColor proc = new clsInspectionCameraCheckColor();
 
-                        proc.ErrorLocation      = 206;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_CHECKCOLOR;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckColor.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -262,7 +262,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                 = SummaryCsv;
                         proc.inspectProperty            = inspectProperty;
                         proc.picChart                   = pbChart_IN;
-                        proc.imageIndex                 = 3;
+                        proc.imageIndex                 = Define.IMAGE_INDEX_CHART_IN;
                         proc.Inspection_Camera_CheckColorRed_Threshold       = Program.clsMng.parameter.Inspection_Camera_IN_CheckColorRed_Threshold;
                         proc.Inspection_Camera_CheckColorGreen_Threshold     = Program.clsMng.parameter.Inspection_Camera_IN_CheckColorGreen_Threshold;
                         proc.Inspection_Camera_CheckColorBlue_Threshold      = Program.clsMng.parameter.Inspection_Camera_IN_CheckColorBlue_Threshold;
@@ -284,7 +284,7 @@ namespace FR_CAM_IF
 
                         // The white capture is location x01 even though it runs after the chart
                         // checks in this sequence.
-                        proc.ErrorLocation      = 201;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_GETTESTIMAGEWHITE;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_GetTestImageWHITE.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -298,7 +298,7 @@ namespace FR_CAM_IF
                         proc.getTestImageId     = "IN-WHITE";
                         // Index 0 is the IN white slot, which the IN stain check reads. The white
                         // capture therefore has to run before the stain check.
-                        proc.imageIndex         = 0;
+                        proc.imageIndex         = Define.IMAGE_INDEX_WHITE_IN;
                         proc.picImage           = pbWhite_IN;
                         proc.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_White_IN"];
                         if (Convert.ToInt32(ConfigurationSettings.AppSettings["IsSequenceDebugMode_White"]) == 1)
@@ -323,7 +323,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckStain proc = new clsInspectionCameraCheckStain();
 
-                        proc.ErrorLocation      = 203;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_CHECKSTAIN;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckStain.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -333,7 +333,7 @@ namespace FR_CAM_IF
                         proc.lblResult                                      = lblResult_Camera_IN_CheckStain;
                         proc.SummaryCsv                                     = SummaryCsv;
                         proc.inspectProperty                                = inspectProperty;
-                        proc.imageIndex                                     = 0;
+                        proc.imageIndex                                     = Define.IMAGE_INDEX_WHITE_IN;
                         // The stain check takes its image from the white picture box, not the
                         // chart box.
                         proc.picWhite                                       = pbWhite_IN;
@@ -366,7 +366,7 @@ namespace FR_CAM_IF
 	            {
 		            clsInspectionCameraDeleteTestImage proc = new clsInspectionCameraDeleteTestImage();
 
-                    proc.ErrorLocation      = 207;
+                    proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_DELETETESTIMAGE;
 
                     proc.sequenceTitle      = lblTitle_Camera_DeleteTestImage.Text.Replace("\r\n", " ");
                     proc.ownControl         = this;
@@ -392,7 +392,7 @@ namespace FR_CAM_IF
 		            clsInspectionCameraGetTestImage proc = new clsInspectionCameraGetTestImage();
 
                     // The OL chart capture follows the same x02 pattern in the 3xx range.
-                    proc.ErrorLocation      = 302;
+                    proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_GETTESTIMAGECHART;
 
                     proc.sequenceTitle      = lblTitle_Camera_GetTestImageCHART.Text.Replace("\r\n", " ");
                     proc.ownControl         = this;
@@ -405,7 +405,7 @@ namespace FR_CAM_IF
                     proc.getTestImagePath   = inspectProperty.Inspection_Camera_OL_GetTestImage_CHART_Path;
                     proc.getTestImageId     = "OL-CHART";
                     // Index 4 is the OL chart slot, shared with the OL chart checks below.
-                    proc.imageIndex         = 4;
+                    proc.imageIndex         = Define.IMAGE_INDEX_CHART_OL;
                     proc.picImage           = pbChart_OL;
                     proc.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_Chart_OL"];
                     if (Convert.ToInt32(ConfigurationSettings.AppSettings["IsSequenceDebugMode_Chart"]) == 1)
@@ -429,7 +429,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckOpticalAxisGaps proc = new clsInspectionCameraCheckOpticalAxisGaps();
 
-                        proc.ErrorLocation      = 304;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_CHECKOPTICALAXISGAPS;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckOpticalAxisGaps.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -440,7 +440,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                     = SummaryCsv;
                         proc.inspectProperty                = inspectProperty;
                         proc.picChart                       = pbChart_OL;
-                        proc.imageIndex                     = 4;
+                        proc.imageIndex                     = Define.IMAGE_INDEX_CHART_OL;
                         proc.Inspection_Camera_StandardChartSetting     = Program.clsMng.parameter.Inspection_Camera_StandardChartSetting_OL;
                         proc.Inspection_Camera_CheckOpticalAxisGaps_Threshold = Program.clsMng.parameter.Inspection_Camera_OL_CheckOpticalAxisGaps_Threshold;
                         proc.visualInspectionResults = visualInspectionResults;
@@ -458,7 +458,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckResolution proc = new clsInspectionCameraCheckResolution();
 
-                        proc.ErrorLocation      = 305;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_CHECKRESOLUTION;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckResolution.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -469,7 +469,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                    = SummaryCsv;
                         proc.inspectProperty               = inspectProperty;
                         proc.picChart                      = pbChart_OL;
-                        proc.imageIndex                    = 4;
+                        proc.imageIndex                    = Define.IMAGE_INDEX_CHART_OL;
                         proc.Inspection_Camera_CheckResolution_NGWhiteAreaPercentCenter     = Program.clsMng.parameter.Inspection_Camera_OL_CheckResolution_NGWhiteAreaPercentCenter.get(0d);
                         proc.Inspection_Camera_CheckResolution_NGWhiteAreaPercentLeftTop    = Program.clsMng.parameter.Inspection_Camera_OL_CheckResolution_NGWhiteAreaPercentLeftTop.get(0d);
                         proc.Inspection_Camera_CheckResolution_NGWhiteAreaPercentLeftBottom = Program.clsMng.parameter.Inspection_Camera_OL_CheckResolution_NGWhiteAreaPercentLeftBottom.get(0d);
@@ -492,7 +492,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckColor proc = new clsInspectionCameraCheckColor();
 
-                        proc.ErrorLocation      = 306;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_CHECKCOLOR;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckColor.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -503,7 +503,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                 = SummaryCsv;
                         proc.inspectProperty            = inspectProperty;
                         proc.picChart                   = pbChart_OL;
-                        proc.imageIndex                 = 4;
+                        proc.imageIndex                 = Define.IMAGE_INDEX_CHART_OL;
                         proc.Inspection_Camera_CheckColorRed_Threshold       = Program.clsMng.parameter.Inspection_Camera_OL_CheckColorRed_Threshold;
                         proc.Inspection_Camera_CheckColorGreen_Threshold     = Program.clsMng.parameter.Inspection_Camera_OL_CheckColorGreen_Threshold;
                         proc.Inspection_Camera_CheckColorBlue_Threshold      = Program.clsMng.parameter.Inspection_Camera_OL_CheckColorBlue_Threshold;
@@ -523,7 +523,7 @@ namespace FR_CAM_IF
 	            {
 		            clsInspectionCameraGetTestImage proc = new clsInspectionCameraGetTestImage();
 
-                    proc.ErrorLocation      = 301;
+                    proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_GETTESTIMAGEWHITE;
 
                     proc.sequenceTitle      = lblTitle_Camera_GetTestImageWHITE.Text.Replace("\r\n", " ");
                     proc.ownControl         = this;
@@ -536,7 +536,7 @@ namespace FR_CAM_IF
                     proc.getTestImagePath   = inspectProperty.Inspection_Camera_OL_GetTestImage_WHITE_Path;
                     proc.getTestImageId     = "OL-WHITE";
                     // Index 1 is the OL white slot, shared with the OL stain check.
-                    proc.imageIndex         = 1;
+                    proc.imageIndex         = Define.IMAGE_INDEX_WHITE_OL;
                     proc.picImage           = pbWhite_OL;
                     proc.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_White_OL"];
                     if (Convert.ToInt32(ConfigurationSettings.AppSettings["IsSequenceDebugMode_White"]) == 1)
@@ -560,7 +560,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckStain proc = new clsInspectionCameraCheckStain();
 
-                        proc.ErrorLocation      = 303;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_CHECKSTAIN;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckStain.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -570,7 +570,7 @@ namespace FR_CAM_IF
                         proc.lblResult                  = lblResult_Camera_OL_CheckStain;
                         proc.SummaryCsv                 = SummaryCsv;
                         proc.inspectProperty            = inspectProperty;
-                        proc.imageIndex                 = 1;
+                        proc.imageIndex                 = Define.IMAGE_INDEX_WHITE_OL;
                         proc.picWhite                   = pbWhite_OL;
                         proc.Inspection_Camera_CheckStain_NGStainNum      = Program.clsMng.parameter.Inspection_Camera_OL_CheckStain_NGStainNum.get(0);
                         proc.Inspection_Camera_CheckStain_SrcGamma        = Program.clsMng.parameter.Inspection_Camera_OL_CheckStain_SrcGamma.get(0d);
@@ -595,7 +595,7 @@ namespace FR_CAM_IF
 	            {
 		            clsInspectionCameraDeleteTestImage proc = new clsInspectionCameraDeleteTestImage();
 
-                    proc.ErrorLocation      = 307;
+                    proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_DELETETESTIMAGE;
 
                     proc.sequenceTitle      = lblTitle_Camera_DeleteTestImage.Text.Replace("\r\n", " ");
                     proc.ownControl         = this;
@@ -621,7 +621,7 @@ namespace FR_CAM_IF
 		            clsInspectionCameraGetTestImage proc = new clsInspectionCameraGetTestImage();
 
                     // The OR chart capture follows the same x02 pattern in the 4xx range.
-                    proc.ErrorLocation      = 402;
+                    proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_GETTESTIMAGECHART;
 
                     proc.sequenceTitle      = lblTitle_Camera_GetTestImageCHART.Text.Replace("\r\n", " ");
                     proc.ownControl         = this;
@@ -634,7 +634,7 @@ namespace FR_CAM_IF
                     proc.getTestImagePath   = inspectProperty.Inspection_Camera_OR_GetTestImage_CHART_Path;
                     proc.getTestImageId     = "OR-CHART";
                     // Index 5 is the OR chart slot, shared with the OR chart checks below.
-                    proc.imageIndex         = 5;
+                    proc.imageIndex         = Define.IMAGE_INDEX_CHART_OR;
                     proc.picImage           = pbChart_OR;
                     proc.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_Chart_OR"];
                     if (Convert.ToInt32(ConfigurationSettings.AppSettings["IsSequenceDebugMode_Chart"]) == 1)
@@ -658,7 +658,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckOpticalAxisGaps proc = new clsInspectionCameraCheckOpticalAxisGaps();
 
-                        proc.ErrorLocation      = 404;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_CHECKOPTICALAXISGAPS;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckOpticalAxisGaps.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -669,7 +669,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                     = SummaryCsv;
                         proc.inspectProperty                = inspectProperty;
                         proc.picChart                       = pbChart_OR;
-                        proc.imageIndex                     = 5;
+                        proc.imageIndex                     = Define.IMAGE_INDEX_CHART_OR;
                         proc.Inspection_Camera_StandardChartSetting     = Program.clsMng.parameter.Inspection_Camera_StandardChartSetting_OR;
                         proc.Inspection_Camera_CheckOpticalAxisGaps_Threshold = Program.clsMng.parameter.Inspection_Camera_OR_CheckOpticalAxisGaps_Threshold;
                         proc.visualInspectionResults = visualInspectionResults;
@@ -688,7 +688,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckResolution proc = new clsInspectionCameraCheckResolution();
 
-                        proc.ErrorLocation      = 405;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_CHECKRESOLUTION;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckResolution.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -699,7 +699,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                    = SummaryCsv;
                         proc.inspectProperty               = inspectProperty;
                         proc.picChart                      = pbChart_OR;
-                        proc.imageIndex                    = 5;
+                        proc.imageIndex                    = Define.IMAGE_INDEX_CHART_OR;
                         proc.Inspection_Camera_CheckResolution_NGWhiteAreaPercentCenter     = Program.clsMng.parameter.Inspection_Camera_OR_CheckResolution_NGWhiteAreaPercentCenter.get(0d);
                         proc.Inspection_Camera_CheckResolution_NGWhiteAreaPercentLeftTop    = Program.clsMng.parameter.Inspection_Camera_OR_CheckResolution_NGWhiteAreaPercentLeftTop.get(0d);
                         proc.Inspection_Camera_CheckResolution_NGWhiteAreaPercentLeftBottom = Program.clsMng.parameter.Inspection_Camera_OR_CheckResolution_NGWhiteAreaPercentLeftBottom.get(0d);
@@ -722,7 +722,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckColor proc = new clsInspectionCameraCheckColor();
 
-                        proc.ErrorLocation      = 406;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_CHECKCOLOR;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckColor.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -733,7 +733,7 @@ namespace FR_CAM_IF
                         proc.SummaryCsv                 = SummaryCsv;
                         proc.inspectProperty            = inspectProperty;
                         proc.picChart                   = pbChart_OR;
-                        proc.imageIndex                 = 5;
+                        proc.imageIndex                 = Define.IMAGE_INDEX_CHART_OR;
                         proc.Inspection_Camera_CheckColorRed_Threshold       = Program.clsMng.parameter.Inspection_Camera_OR_CheckColorRed_Threshold;
                         proc.Inspection_Camera_CheckColorGreen_Threshold     = Program.clsMng.parameter.Inspection_Camera_OR_CheckColorGreen_Threshold;
                         proc.Inspection_Camera_CheckColorBlue_Threshold      = Program.clsMng.parameter.Inspection_Camera_OR_CheckColorBlue_Threshold;
@@ -752,7 +752,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraGetTestImage proc = new clsInspectionCameraGetTestImage();
 
-                        proc.ErrorLocation      = 401;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_GETTESTIMAGEWHITE;
 
                         proc.sequenceTitle      = lblTitle_Camera_GetTestImageWHITE.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -765,7 +765,7 @@ namespace FR_CAM_IF
                         proc.getTestImagePath   = inspectProperty.Inspection_Camera_OR_GetTestImage_WHITE_Path;
                         proc.getTestImageId     = "OR-WHITE";
                         // Index 2 is the OR white slot, shared with the OR stain check.
-                        proc.imageIndex         = 2;
+                        proc.imageIndex         = Define.IMAGE_INDEX_WHITE_OR;
                         proc.picImage           = pbWhite_OR;
                         proc.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_White_OR"];
                         if (Convert.ToInt32(ConfigurationSettings.AppSettings["IsSequenceDebugMode_White"]) == 1)
@@ -789,7 +789,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionCameraCheckStain proc = new clsInspectionCameraCheckStain();
 
-                        proc.ErrorLocation      = 403;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_CHECKSTAIN;
 
 	                    proc.sequenceTitle      = lblTitle_Camera_CheckStain.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -799,7 +799,7 @@ namespace FR_CAM_IF
                         proc.lblResult                  = lblResult_Camera_OR_CheckStain;
                         proc.SummaryCsv                 = SummaryCsv;
                         proc.inspectProperty            = inspectProperty;
-                        proc.imageIndex                 = 2;
+                        proc.imageIndex                 = Define.IMAGE_INDEX_WHITE_OR;
                         proc.picWhite                   = pbWhite_OR;
                         proc.Inspection_Camera_CheckStain_NGStainNum      = Program.clsMng.parameter.Inspection_Camera_OR_CheckStain_NGStainNum.get(0);
                         proc.Inspection_Camera_CheckStain_SrcGamma        = Program.clsMng.parameter.Inspection_Camera_OR_CheckStain_SrcGamma.get(0d);
@@ -825,7 +825,7 @@ namespace FR_CAM_IF
 	            {
 		            clsInspectionCameraDeleteTestImage proc = new clsInspectionCameraDeleteTestImage();
 
-                    proc.ErrorLocation      = 407;
+                    proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_DELETETESTIMAGE;
 
                     proc.sequenceTitle      = lblTitle_Camera_DeleteTestImage.Text.Replace("\r\n", " ");
                     proc.ownControl         = this;
@@ -850,7 +850,7 @@ namespace FR_CAM_IF
                     {
                         clsInspectionResultWriteInspectionLogOKNG proc = new clsInspectionResultWriteInspectionLogOKNG();
 
-                        proc.ErrorLocation      = 106;
+                        proc.ErrorLocation      = Define.ERROR_LOCATION_INSPECTION_RESULT_WRITEINSPECTIONLOGOKNG;
 
 	                    proc.sequenceTitle      = lblTitle_Result_WriteInspectionLogOKNG.Text.Replace("\r\n", " ");
                         proc.ownControl         = this;
@@ -898,7 +898,7 @@ namespace FR_CAM_IF
                 {
                     // This step writes its title directly with location 101, because it does not
                     // go through a process object like the other steps.
-                    Program.clsLogger.WriteWithDateTime(NtdUtility.createSeqTitle(lblTitle_Result_ScanSerialNumber.Text.Replace("\r\n", " "), 101) + Environment.NewLine);
+                    Program.clsLogger.WriteWithDateTime(NtdUtility.createSeqTitle(lblTitle_Result_ScanSerialNumber.Text.Replace("\r\n", " "), Define.ERROR_LOCATION_INSPECTION_RESULT_SCANSERIALNUMBER) + Environment.NewLine);
                     if (Program.clsMng.sequence.Sequence.Inspection_Result_ScanSerialNumber)
                     {
                         inspectProperty.ScanningBarcodeType = ScanningBarcodeType.InspectResultSerialNumber;
@@ -956,7 +956,7 @@ namespace FR_CAM_IF
                     {
                         // Visual inspection uses location 105, between the start log (104) and the
                         // OK/NG log (106).
-                        Program.clsLogger.WriteWithDateTime(NtdUtility.createSeqTitle(lblTitle_Result_VisualInspect.Text.Replace("\r\n", " "), 105) + Environment.NewLine);
+                        Program.clsLogger.WriteWithDateTime(NtdUtility.createSeqTitle(lblTitle_Result_VisualInspect.Text.Replace("\r\n", " "), Define.ERROR_LOCATION_INSPECTION_RESULT_VISUALINSPECTION) + Environment.NewLine);
 
                         if (Program.clsMng.sequence.Sequence.Inspection_Result_VisualInspect)
                         {
@@ -980,7 +980,7 @@ namespace FR_CAM_IF
                             // are the IN, OL and OR chart images. Reordering those indexes
                             // elsewhere changes which camera and image each verdict here belongs
                             // to.
-                            for (int camNo = 0; camNo < 6; camNo++)
+                            for (int camNo = 0; camNo < Define.IMAGE_INDEX_COUNT; camNo++)
                             {
                                 isNg = false;
                                 if (visualInspectionResults[camNo] == Define.VisualInspectionState.AUTO_OK)
@@ -1024,23 +1024,23 @@ namespace FR_CAM_IF
                                     // NGs (slots 3 to 5) set bit 0x1 in the flag for that camera.
                                     // Each flag is therefore 0 to 3, and 3 means both images
                                     // failed.
-                                    if (camNo == 0) hand_ng_in |= 0x2;
-                                    else if (camNo == 1) hand_ng_ol |= 0x2;
-                                    else if (camNo == 2) hand_ng_or |= 0x2;
-                                    else if (camNo == 3) hand_ng_in |= 0x1;
-                                    else if (camNo == 4) hand_ng_ol |= 0x1;
-                                    else if (camNo == 5) hand_ng_or |= 0x1;
+                                    if (camNo == Define.IMAGE_INDEX_WHITE_IN) hand_ng_in |= 0x2;
+                                    else if (camNo == Define.IMAGE_INDEX_WHITE_OL) hand_ng_ol |= 0x2;
+                                    else if (camNo == Define.IMAGE_INDEX_WHITE_OR) hand_ng_or |= 0x2;
+                                    else if (camNo == Define.IMAGE_INDEX_CHART_IN) hand_ng_in |= 0x1;
+                                    else if (camNo == Define.IMAGE_INDEX_CHART_OL) hand_ng_ol |= 0x1;
+                                    else if (camNo == Define.IMAGE_INDEX_CHART_OR) hand_ng_or |= 0x1;
 
                                     // One NG slot is enough to make the whole visual inspection
                                     // step NG.
                                     ret = ResultType.NG;
                                 }
                                 txt += val;
-                                if (camNo == 2)
+                                if (camNo == Define.IMAGE_INDEX_WHITE_OR)
                                 {
                                     txt += Environment.NewLine;
                                 }
-                                else if (camNo == 5)
+                                else if (camNo == Define.IMAGE_INDEX_CHART_OR)
                                 {
                                     // Leaving at the last slot keeps a trailing separator out of
                                     // the text. With the line break after slot 2, the text reads
@@ -1052,10 +1052,9 @@ namespace FR_CAM_IF
                                     txt += ", ";
                                 }
                            }
-                            MioDelegateWriteText obj = new MioDelegateWriteText();
                             // The label shows the same text that is logged below, with the line
                             // break after the white images.
-                            NtdUtility.WriteResultToResultLabel2(obj, this, lblResult_Result_VisualInspect, ret, txt);
+                            NtdUtility.WriteResultToResultLabel2(DelegateWriteText, this, lblResult_Result_VisualInspect, ret, txt);
 
                             sequenceResultManager.setResult(stateType.Inspection_Result_VisualInspection, ret);
                             // The line break is turned back into ", " so the six codes stay on one
@@ -1067,7 +1066,7 @@ namespace FR_CAM_IF
                                 // The fourth argument packs two flags as decimal digits. For
                                 // example, OL = 3 and OR = 1 give 31. This works only because each
                                 // flag stays in 0 to 3.
-                                NtdErrorCodeFR.SequenceError(5, 0,
+                                NtdErrorCodeFR.SequenceError((int)Define.PROCESSID.Inspection_Result_VisualInspection, 0,
                                                                     hand_ng_in, hand_ng_ol * 10 + hand_ng_or,
                                                                     "Visual Inspection NG");
                             }

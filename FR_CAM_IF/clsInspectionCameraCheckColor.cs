@@ -22,9 +22,9 @@ namespace FR_CAM_IF
         /// <summary>
         /// Only these three indexes write CSV columns and error codes.
         /// </summary>
-        private const uint IMAGE_INDEX_IN = 3;
-        private const uint IMAGE_INDEX_OL = 4;
-        private const uint IMAGE_INDEX_OR = 5;
+        private const uint IMAGE_INDEX_IN = Define.IMAGE_INDEX_CHART_IN;
+        private const uint IMAGE_INDEX_OL = Define.IMAGE_INDEX_CHART_OL;
+        private const uint IMAGE_INDEX_OR = Define.IMAGE_INDEX_CHART_OR;
 
         public PictureBox picChart;
         public uint imageIndex;

@@ -21,9 +21,9 @@ namespace FR_CAM_IF
         /// Only these three indexes write CSV columns and error codes. Any other imageIndex still
         /// runs the checks but records nothing per camera.
         /// </summary>
-        private const uint IMAGE_INDEX_IN = 3;
-        private const uint IMAGE_INDEX_OL = 4;
-        private const uint IMAGE_INDEX_OR = 5;
+        private const uint IMAGE_INDEX_IN = Define.IMAGE_INDEX_CHART_IN;
+        private const uint IMAGE_INDEX_OL = Define.IMAGE_INDEX_CHART_OL;
+        private const uint IMAGE_INDEX_OR = Define.IMAGE_INDEX_CHART_OR;
 
         public PictureBox picChart;
         public uint imageIndex;
@@ -194,11 +194,10 @@ namespace FR_CAM_IF
                 }
 
                 // 交点計算
-                MioOpenCVWrapper.CvPoint intersection = MioOpenCVWrapper.calcIntersection(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter,
-                                                                                     inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter);
                 // The intersection of lines 1-2 and 3-4 is the measured optical centre that gets
                 // compared with the reference intersection.
-                inspectProperty.intersection[imageIndex] = intersection;
+                inspectProperty.intersection[imageIndex] = MioOpenCVWrapper.calcIntersection(inspectProperty.matchingResults[0, imageIndex].boxCenter, inspectProperty.matchingResults[1, imageIndex].boxCenter,
+                                                                                              inspectProperty.matchingResults[2, imageIndex].boxCenter, inspectProperty.matchingResults[3, imageIndex].boxCenter);
             }
             
             string judgeStr = "";

@@ -50,7 +50,7 @@ namespace FR_CAM_IF
         }
 
         /// <summary>
-        /// Resets the result to OK at the start of each run, so an NG or ERR from an earlier run
+        /// Resets the result to OK at the start of each run, so an NG or ERROR from an earlier run
         /// does not carry over, unless the sequence is to be skipped.
         /// </summary>
         public override bool Entry()
@@ -133,7 +133,7 @@ namespace FR_CAM_IF
             if (sequenceResult == ResultType.OK)
             {
                 // Both images and all four matching results must exist before any processing
-                // starts. Any missing input sets ERR, and every later step is skipped, so no
+                // starts. Any missing input sets ERROR, and every later step is skipped, so no
                 // OpenCV call is made with a null pointer.
                 if (inspectProperty.iplImagePtrSrc[imageIndex] == IntPtr.Zero)
                 {
@@ -172,8 +172,7 @@ namespace FR_CAM_IF
             // step 1 : モノクロ化、回転、ラプラシアン、２値化しまくる
             if (sequenceResult == ResultType.OK)
             {
-                // 8 : IPL_DEPTH_8U
-                inspectProperty.iplImagePtrCheckResolutionResult[imageIndex] = cvCreateImage(cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), 8, 1);
+                inspectProperty.iplImagePtrCheckResolutionResult[imageIndex] = cvCreateImage(cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), IPL_DEPTH_8U, 1);
 
                 // The gray conversion, rotation, abs-Laplacian and threshold all work in place on
                 // this one buffer, so they must run in this order.
@@ -181,8 +180,7 @@ namespace FR_CAM_IF
                 cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], src, cvCvtColorCode.CV_BGR2GRAY);
                 imageRotation(src, src, inspectProperty.diffThetaAve[imageIndex], cnvCP2CPF(inspectProperty.intersection[imageIndex]));
 
-                // -2147483632 : IPL_DEPTH_16S
-                IntPtr tmp = cvCreateImage(cvGetSize(src), -2147483632, 1);
+                IntPtr tmp = cvCreateImage(cvGetSize(src), IPL_DEPTH_16S, 1);
                 // The Laplacian goes into a signed 16-bit image because second-derivative
                 // responses are negative as well as positive; writing straight into the 8-bit
                 // image would clip them, and ConvertScaleAbs folds both signs back into 0..255.
@@ -258,7 +256,7 @@ namespace FR_CAM_IF
                 inspectProperty.whiteAreaPercentRightBottom[imageIndex] = wAreaRB;
 
                 // summary.csv 用処理
-                if (imageIndex == 3)
+                if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                 {
                     SummaryCsv.Header["IN CheckResolution WhiteArea Center"] = wAreaCenter.ToString("0.0000");
                     SummaryCsv.Header["IN CheckResolution WhiteArea RightTop"] = wAreaRT.ToString("0.0000");
@@ -266,7 +264,7 @@ namespace FR_CAM_IF
                     SummaryCsv.Header["IN CheckResolution WhiteArea LeftTop"] = wAreaLT.ToString("0.0000");
                     SummaryCsv.Header["IN CheckResolution WhiteArea LeftBottom"] = wAreaLB.ToString("0.0000");
                 }
-                else if (imageIndex == 4)
+                else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                 {
                     SummaryCsv.Header["OL CheckResolution WhiteArea Center"] = wAreaCenter.ToString("0.0000");
                     SummaryCsv.Header["OL CheckResolution WhiteArea LeftTop"] = wAreaLT.ToString("0.0000");
@@ -274,7 +272,7 @@ namespace FR_CAM_IF
                     SummaryCsv.Header["OL CheckResolution WhiteArea RightTop"] = wAreaRT.ToString("0.0000");
                     SummaryCsv.Header["OL CheckResolution WhiteArea RightBottom"] = wAreaRB.ToString("0.0000");
                 }
-                else if (imageIndex == 5)
+                else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                 {
                     SummaryCsv.Header["OR CheckResolution WhiteArea Center"] = wAreaCenter.ToString("0.0000");
                     SummaryCsv.Header["OR CheckResolution WhiteArea LeftTop"] = wAreaLT.ToString("0.0000");
@@ -292,14 +290,14 @@ namespace FR_CAM_IF
                     // Error codes and summary columns are only for the chart indexes 3, 4 and 5;
                     // for any other index an NG is still recorded and the result set, but no
                     // error code is sent.
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea,
                             (int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea_Center, 0, 0,
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OL_WhiteArea,
@@ -307,7 +305,7 @@ namespace FR_CAM_IF
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OR_WhiteArea,
@@ -322,14 +320,14 @@ namespace FR_CAM_IF
                 if (wAreaLT <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentLeftTop)
                 {
                     string resultString_tmp = "[NG] WhiteArea is less than NG white area LeftTop. whiteArea(%) = " + wAreaLT.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea,
                             (int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea_LeftTop, 0, 0,
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OL_WhiteArea,
@@ -337,7 +335,7 @@ namespace FR_CAM_IF
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OR_WhiteArea,
@@ -352,14 +350,14 @@ namespace FR_CAM_IF
                 if (wAreaLB <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentLeftBottom)
                 {
                     string resultString_tmp = "[NG] WhiteArea is less than NG white area LeftBottom. whiteArea(%) = " + wAreaLB.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea,
                              (int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea_LeftBottom, 0, 0,
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OL_WhiteArea,
@@ -367,7 +365,7 @@ namespace FR_CAM_IF
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OR_WhiteArea,
@@ -382,14 +380,14 @@ namespace FR_CAM_IF
                 if (wAreaRT <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentRightTop)
                 {
                     string resultString_tmp = "[NG] WhiteArea is less than NG white area RightTop. whiteArea(%) = " + wAreaRT.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea,
                              (int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea_RightTop, 0, 0,
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OL_WhiteArea,
@@ -397,7 +395,7 @@ namespace FR_CAM_IF
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OR_WhiteArea,
@@ -412,14 +410,14 @@ namespace FR_CAM_IF
                 if (wAreaRB <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentRightBottom)
                 {
                     string resultString_tmp = "[NG] WhiteArea is less than NG white area RightBottom. whiteArea(%) = " + wAreaRB.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea,
                             (int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_IN_WhiteArea_RightBottom, 0, 0,
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OL_WhiteArea,
@@ -427,7 +425,7 @@ namespace FR_CAM_IF
                             resultString_tmp
                             );
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
 
                         SequenceError((int)FR_CAM_IF_Error_Code.CameraInspectionSequence.CheckResolution_OR_WhiteArea,
@@ -441,7 +439,7 @@ namespace FR_CAM_IF
                 }
             }
 
-            // Images marked NOT_GET_IMAGE keep that state whatever the result. ERR leaves the
+            // Images marked NOT_GET_IMAGE keep that state whatever the result. ERROR leaves the
             // state unchanged and opens no dialog.
             if (visualInspectionResults[imageIndex] != Define.VisualInspectionState.NOT_GET_IMAGE)
             {
@@ -454,17 +452,17 @@ namespace FR_CAM_IF
                     visualInspectionResults[imageIndex] = Define.VisualInspectionState.AUTO_NG;
                     // 自動判定
                     string strInspectLimitSampleImagePath = "";
-                    if ((int)imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         // The reference sample image path depends on the index; for indexes other
                         // than 3, 4 and 5 an empty path is passed to the dialog.
                         strInspectLimitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckResolution_IN"];
                     }
-                    else if ((int)imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         strInspectLimitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckResolution_OL"];
                     }
-                    else if ((int)imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         strInspectLimitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckResolution_OR"];
                     }

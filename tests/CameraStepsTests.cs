@@ -22,8 +22,8 @@ namespace FR_CAM_IF.Tests
     [Collection("FRUnit")]
     public class CameraStepsTests : IDisposable
     {
-        private const uint WHITE_IN = 0;
-        private const uint CHART_IN = 3;
+        private const uint WHITE_IN = Define.IMAGE_INDEX_WHITE_IN;
+        private const uint CHART_IN = Define.IMAGE_INDEX_CHART_IN;
 
         private readonly MioLogWriterString log = new MioLogWriterString();
         private readonly Form form = new Form();
