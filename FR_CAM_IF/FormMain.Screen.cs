@@ -837,8 +837,8 @@ namespace FR_CAM_IF
         /// </summary>
         private void WriteTestLog(string strLogWriter, out string detailsLogOutputFilePath, out string csvOutputFilePath)
         {
-            DateTime dt = DateTime.Parse(SummaryCsv.Header["Date"].ToString());
-            string testMode = SummaryCsv.Header["Test Mode Information"].ToString().ToUpper();
+            DateTime dt = DateTime.Parse(SummaryCsv.Header["Date"]);
+            string testMode = SummaryCsv.Header["Test Mode Information"].ToUpper();
 
             string logFilePath = "";
             if (ConfigurationSettings.AppSettings["TestLogOutputPath"] != null)

@@ -154,7 +154,7 @@ namespace FR_CAM_IF
                 // directory time has minute precision with seconds dropped. DateTime.Parse uses
                 // the current culture to read it, so the format written at the Date header must
                 // stay readable by it.
-                makeInspectDirectory(DateTime.Parse(SummaryCsv.Header["Date"].ToString()));
+                makeInspectDirectory(DateTime.Parse(SummaryCsv.Header["Date"]));
 
                 // The serial header is set here only when the setup already supplies a serial
                 // number.

@@ -40,7 +40,6 @@ namespace FR_CAM_IF
             // fresh result before its x and y are written, so no value carries over from an
             // earlier block.
             CvPoint point;
-            point = new CvPoint();
 
             // Reference points come from label text, not from text boxes, so what is stored is
             // whatever was last shown in the label. One parse feeds both x and y, so a stored pair
@@ -125,8 +124,6 @@ namespace FR_CAM_IF
             setting.Inspection_Camera_StandardChartSetting_OR.Pattern_point_Intersection.x.set(point.x);
             setting.Inspection_Camera_StandardChartSetting_OR.Pattern_point_Intersection.y.set(point.y);
 
-            point = new CvPoint();
-
             // The optical axis limits for each camera are a min point, a max point and a min and
             // max angle. Nothing here makes sure min is below max, so whatever pairs the labels
             // show are stored as they are.
@@ -194,8 +191,6 @@ namespace FR_CAM_IF
             setting.Inspection_Camera_IN_CheckResolution_Binlevel.set(txtInspection_Camera_IN_CheckResolution_Binlevel.Text);
             setting.Inspection_Camera_OL_CheckResolution_Binlevel.set(txtInspection_Camera_OL_CheckResolution_Binlevel.Text);
             setting.Inspection_Camera_OR_CheckResolution_Binlevel.set(txtInspection_Camera_OR_CheckResolution_Binlevel.Text);
-
-            point = new CvPoint();
 
             // Colour check areas. Each camera has a red, green and blue area, and each area is
             // given by a left top and right bottom point plus an average, min and max hue. The two

@@ -14,15 +14,13 @@ namespace FR_CAM_IF
         {
             // Fills every control from the stored settings. Controls are only written here and
             // nothing is read back, so edits made on the screen before this runs are overwritten.
-            txtInspection_Result_CheckDUTConnection_TESTER_GetVersionThresh.Text = setting.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh.get().ToString();
-            // The image paths go through ToString as they are, so the text box shows the stored
-            // path text unchanged.
-            txtInspection_Camera_IN_GetTestImage_CHART_Path.Text = setting.Inspection_Camera_IN_GetTestImage_CHART_Path.get().ToString();
-            txtInspection_Camera_IN_GetTestImage_WHITE_Path.Text = setting.Inspection_Camera_IN_GetTestImage_WHITE_Path.get().ToString();
-            txtInspection_Camera_OL_GetTestImage_CHART_Path.Text = setting.Inspection_Camera_OL_GetTestImage_CHART_Path.get().ToString();
-            txtInspection_Camera_OL_GetTestImage_WHITE_Path.Text = setting.Inspection_Camera_OL_GetTestImage_WHITE_Path.get().ToString();
-            txtInspection_Camera_OR_GetTestImage_CHART_Path.Text = setting.Inspection_Camera_OR_GetTestImage_CHART_Path.get().ToString();
-            txtInspection_Camera_OR_GetTestImage_WHITE_Path.Text = setting.Inspection_Camera_OR_GetTestImage_WHITE_Path.get().ToString();
+            txtInspection_Result_CheckDUTConnection_TESTER_GetVersionThresh.Text = setting.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh.get();
+            txtInspection_Camera_IN_GetTestImage_CHART_Path.Text = setting.Inspection_Camera_IN_GetTestImage_CHART_Path.get();
+            txtInspection_Camera_IN_GetTestImage_WHITE_Path.Text = setting.Inspection_Camera_IN_GetTestImage_WHITE_Path.get();
+            txtInspection_Camera_OL_GetTestImage_CHART_Path.Text = setting.Inspection_Camera_OL_GetTestImage_CHART_Path.get();
+            txtInspection_Camera_OL_GetTestImage_WHITE_Path.Text = setting.Inspection_Camera_OL_GetTestImage_WHITE_Path.get();
+            txtInspection_Camera_OR_GetTestImage_CHART_Path.Text = setting.Inspection_Camera_OR_GetTestImage_CHART_Path.get();
+            txtInspection_Camera_OR_GetTestImage_WHITE_Path.Text = setting.Inspection_Camera_OR_GetTestImage_WHITE_Path.get();
 
             #region 標準チャート設定_IN
             // One CvPoint is reused for every chart point. Both x and y are assigned before each

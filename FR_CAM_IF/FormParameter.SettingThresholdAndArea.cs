@@ -106,10 +106,9 @@ namespace FR_CAM_IF
 			btnInspection_Camera_Controller_Reset_Click(null, null);
 
 			// Setting x,y gap left top.
-			MioOpenCVWrapper.CvPoint cvPointPattern = new MioOpenCVWrapper.CvPoint();
 			// The slider starts at the point already saved in the label, so confirming without
 			// moving it keeps the old value.
-			cvPointPattern = getLblPattern_point(lblInspection_Camera_CheckOpticalAxisGaps_Threshold_point_min);
+			MioOpenCVWrapper.CvPoint cvPointPattern = getLblPattern_point(lblInspection_Camera_CheckOpticalAxisGaps_Threshold_point_min);
 			// TrackBar.Value throws if the value is outside the slider's Minimum and Maximum, so
 			// saved points must stay within the slider ranges.
 			setSettingControllerValue(cvPointPattern.x, cvPointPattern.y, 0.0f, 0, 0);
@@ -148,7 +147,6 @@ namespace FR_CAM_IF
 			btnInspection_Camera_Controller_Reset_Click(null, null);
 
 			// Setting x,y gap right bottom.
-			cvPointPattern = new MioOpenCVWrapper.CvPoint();
 			cvPointPattern = getLblPattern_point(lblInspection_Camera_CheckOpticalAxisGaps_Threshold_point_max);
 			setSettingControllerValue(cvPointPattern.x, cvPointPattern.y, 0.0f, 0, 0);
 			moveImageAtState(settingControllerChartState);
@@ -348,10 +346,8 @@ namespace FR_CAM_IF
 			btnInspection_Camera_Controller_Reset_Click(null, null);
 
 			// Setting Rect.
-			MioOpenCVWrapper.CvPoint cvPointRectLefttop = new MioOpenCVWrapper.CvPoint();
-			cvPointRectLefttop = getLblPattern_point(lblInspection_Camera_CheckColor_CheckArea_point_lefttop);
-			MioOpenCVWrapper.CvPoint cvPointRectRightBottom = new MioOpenCVWrapper.CvPoint();
-			cvPointRectRightBottom = getLblPattern_point(lblInspection_Camera_CheckColor_CheckArea_point_rightbottom);
+			MioOpenCVWrapper.CvPoint cvPointRectLefttop = getLblPattern_point(lblInspection_Camera_CheckColor_CheckArea_point_lefttop);
+			MioOpenCVWrapper.CvPoint cvPointRectRightBottom = getLblPattern_point(lblInspection_Camera_CheckColor_CheckArea_point_rightbottom);
 			// The side length comes from the x span only; the y span of the saved area is not
 			// used.
 			int checkArea_Pattern_rect = cvPointRectRightBottom.x - cvPointRectLefttop.x;

@@ -195,8 +195,7 @@ namespace WeldaRa
             string body = Encoding.UTF8.GetString(frame, 1, frame.Length - 4);
             if (Encoding.ASCII.GetString(frame, frame.Length - 3, 2) != checksum(body)) return null;
             string[] items = body.Split(new[] { ',' }, 3);
-            int rsc;
-            if (items.Length != 3 || !int.TryParse(items[1], out rsc)) return null;
+            if (items.Length != 3 || !int.TryParse(items[1], out _)) return null;
             return items;
         }
 

@@ -202,7 +202,7 @@ namespace MioCommon
 
         public static IplImage iplImagePtrToStructure(IntPtr iplImagePtr)
         {
-            return (IplImage)Marshal.PtrToStructure(iplImagePtr, typeof(IplImage));
+            return Marshal.PtrToStructure<IplImage>(iplImagePtr);
         }
         #endregion
 
