@@ -247,7 +247,7 @@ namespace FR_CAM_IF
 			txtInspection_Camera_Controller_y.Enabled = isY;
 			tbInspection_Camera_Controller_y.Enabled = isY;
 
-			// Theat Value
+			// Theta Value
 			txtInspection_Camera_Controller_Theta.Enabled = isTheta;
 			tbInspection_Camera_Controller_Theta.Enabled = isTheta;
 

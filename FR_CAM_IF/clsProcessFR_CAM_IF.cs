@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using WeldaRa;
 using MioCommon;
 using static WeldaRa.NtdErrorCodeFR;
-using System.Drawing; // add 150825 FR製シーケンス
+using System.Drawing;
 using static MioCommon.MioOpenCVWrapper;
 
 namespace FR_CAM_IF
@@ -38,7 +38,7 @@ namespace FR_CAM_IF
         public ResultType sequenceResult;
 
         public int ErrorLocation;
-        public NtdDefine.SummaryCsvStruct SummaryCsv;     // 1030
+        public NtdDefine.SummaryCsvStruct SummaryCsv;
 
         public clsPropertyInspection inspectProperty;
 
